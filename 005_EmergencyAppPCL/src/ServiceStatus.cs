@@ -1,0 +1,12 @@
+namespace EmergencyApp.PCL
+{
+    /// <summary>
+    /// Result of a service call; HasMoreRecords means further pages remain.
+    /// </summary>
+    public enum ServiceStatus
+    {
+        RanToCompletion,
+        Error,
+        HasMoreRecords
+    }
+}
