@@ -309,7 +309,7 @@ namespace EmergencyApp.PCL
         /// </summary>
         public const string PostEmergencyContactsUrl= "users/{0}/emergency-contacts";
         public const string UploadFileUrl           = "users/{0}/upload-file";
-        public const string DeleteEmergencyUrl      = "/users/{0}/emergency-contacts/{1}";
+        public const string DeleteEmergencyUrl      = "users/{0}/emergency-contacts/{1}";
         /// <summary>
         /// Same path as CreateScheduleTripUrl; changing one leaves the other as it is.
         /// </summary>

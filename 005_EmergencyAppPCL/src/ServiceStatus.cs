@@ -7,6 +7,10 @@ namespace EmergencyApp.PCL
     {
         RanToCompletion,
         Error,
-        HasMoreRecords
+        HasMoreRecords,
+        Success = RanToCompletion,
+        HasMoreResults = HasMoreRecords,
+        RetrySuccess,
+        DataRefreshed
     }
 }
