@@ -31,7 +31,7 @@ namespace EmergencyApp
             UIUtils.SwitchToActivity(current, otherActivityClass, extras);
         }
 
-        public static void GoToActivity(Activity current, System.Type otherActivityClass, Bundle extras)
+        public static void GoToActivity(Activity current, System.Type otherActivityClass, Bundle extras = null)
         {
             UIUtils.GoToActivity(current, otherActivityClass, extras);
         }

@@ -55,6 +55,11 @@ namespace EmergencyApp
             return view;
         }
 
+        // Rows are opened through the adapter's ItemClick event; the adapter never calls this.
+        void CompletedTripAdapter.ICallbackInterface.ItemClick(ScheduledTripModel model)
+        {
+        }
+
         public async Task GetTrips()
         {
             // Cached data is shown first, so the list fills even offline or before the request

@@ -21,6 +21,7 @@ using Toolbar = Android.Support.V7.Widget.Toolbar;
 using Android.Support.V7.Widget;
 using Android.Support.V4.Content;
 using Android.Gms.Location.Places;
+using Calendar = Java.Util.Calendar;
 
 namespace EmergencyApp
 {

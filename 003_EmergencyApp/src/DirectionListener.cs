@@ -11,6 +11,7 @@ using Com.Galravio.Apis.Routing;
 using Com.Galravio.Core;
 using Android.Graphics;
 using Polyline = Com.Galravio.Layers.Polyline;
+using Trip = Com.Galravio.Apis.Routing.Trip;
 
 namespace EmergencyApp
 {

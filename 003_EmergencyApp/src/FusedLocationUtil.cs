@@ -16,7 +16,7 @@ namespace EmergencyApp
     /// Requests high-accuracy updates once Play Services connects and hands the first fix under 50
     /// m accuracy to the stored callback.
     /// </summary>
-    public class FusedLocationUtil : Java.Lang.Object, GoogleApiClient.IConnectionCallbacks, GoogleApiClient.IOnConnectionFailedListener, ILocationListener
+    public class FusedLocationUtil : Java.Lang.Object, GoogleApiClient.IConnectionCallbacks, GoogleApiClient.IOnConnectionFailedListener, Android.Gms.Location.ILocationListener
     {
         public static long UPDATE_INTERVAL_IN_MILLISECONDS = 1000;
         public static long FASTEST_UPDATE_INTERVAL_IN_MILLISECONDS = 1000;

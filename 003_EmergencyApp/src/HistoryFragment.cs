@@ -12,6 +12,7 @@ using EmergencyApp.PCL;
 using Java.Util;
 using Newtonsoft.Json;
 using static Android.Support.V7.Widget.RecyclerView;
+using EmergencyApp.Adapter;
 
 namespace EmergencyApp
 {

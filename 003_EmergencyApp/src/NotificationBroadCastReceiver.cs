@@ -33,12 +33,12 @@ namespace EmergencyApp
 
         public override void OnReceive(Context context, Intent intent)
         {
-            NotificationsHandler notificationsHandler = NotificationManager.GetHandler(context);
+            NotificationsHandler notificationsHandler = PushNotificationManager.GetHandler(context);
             notificationsHandler?.OnReceive(context, intent.Extras);
         }
     }
 
-    public class NotificationManager
+    public class PushNotificationManager
     {
         static NotificationsHandler handler;
 

@@ -287,7 +287,7 @@ namespace EmergencyApp
         /// </summary>
         private async void SendOtpToMobileAPICall(OtpRequestModel model)
         {
-            if (ConnectivityService.IsConnected)
+            if (PCL.ConnectivityService.IsConnected)
             {
                 ShowProgressDialog();
                 await RestService.Instance.SendOtpApi(SharedPrefsUtils.GetUserId(this), model, (successResponse) =>
@@ -326,7 +326,7 @@ namespace EmergencyApp
 
         private  async void VerifyOtpAPICall( string otpCode)
         {
-            if (ConnectivityService.IsConnected)
+            if (PCL.ConnectivityService.IsConnected)
             {
                 ShowProgressDialog();
                 await RestService.Instance.VerifyOtpApi(SharedPrefsUtils.GetUserId(this), otpCode, (successResponse) =>
@@ -335,7 +335,7 @@ namespace EmergencyApp
 
                     // After verification, when online with no contacts stored locally, contacts
                     // are fetched before moving on.
-                    if (ConnectivityService.IsConnected && DAO.GetItems<Contacts>().ToList().Count()<=0)
+                    if (PCL.ConnectivityService.IsConnected && DAO.GetItems<Contacts>().ToList().Count()<=0)
                     {
                         ShowProgressDialog();
                         GetEmergencyContactsAPI();
@@ -433,7 +433,7 @@ namespace EmergencyApp
         private async void LogoutApiCall()
         {
             var cancellationTokenSource = new System.Threading.CancellationTokenSource();
-            if (ConnectivityService.IsConnected)
+            if (PCL.ConnectivityService.IsConnected)
             {
                 await RestService.Instance.LogoutApi(SharedPrefsUtils.GetUserId(this), cancellationTokenSource.Token, (successData) =>
                  {
@@ -470,7 +470,7 @@ namespace EmergencyApp
         {
             var cancellationTokenSource = new System.Threading.CancellationTokenSource();
 
-            if (ConnectivityService.IsConnected)
+            if (PCL.ConnectivityService.IsConnected)
             {
 
                 var userId = SharedPrefsUtils.GetUserId(this);

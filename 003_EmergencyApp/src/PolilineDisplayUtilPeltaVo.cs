@@ -25,6 +25,7 @@ using EmergencyApp.PCL.MessageService;
 using Com.Galravio.Events;
 using System.Runtime.CompilerServices;
 using Location = EmergencyApp.PCL.Location;
+using LatLngObject = EmergencyApp.PCL.Location;
 
 namespace EmergencyApp
 {

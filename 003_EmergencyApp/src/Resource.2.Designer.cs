@@ -17,6 +17,15 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00dc
 			public const int ImageView_image = 2131689692;
 			
+			// aapt resource value: 0x7f0f0218
+			public const int Img_emergency = 2131690008;
+			
+			// aapt resource value: 0x7f0f0219
+			public const int ToolBar = 2131690009;
+			
+			// aapt resource value: 0x7f0f021a
+			public const int accountsManageRecyclerView = 2131690010;
+			
 			// aapt resource value: 0x7f0f01ac
 			public const int action0 = 2131689900;
 			
@@ -71,6 +80,15 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f01ab
 			public const int action_text = 2131689899;
 			
+			// aapt resource value: 0x7f0f021b
+			public const int actionabr = 2131690011;
+			
+			// aapt resource value: 0x7f0f021c
+			public const int actionbarTitle = 2131690012;
+			
+			// aapt resource value: 0x7f0f021d
+			public const int actionbar_title = 2131690013;
+			
 			// aapt resource value: 0x7f0f01b8
 			public const int actions = 2131689912;
 			
@@ -79,6 +97,12 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f0025
 			public const int @add = 2131689509;
+			
+			// aapt resource value: 0x7f0f021e
+			public const int addcontacts = 2131690014;
+			
+			// aapt resource value: 0x7f0f021f
+			public const int addressView = 2131690015;
 			
 			// aapt resource value: 0x7f0f00fa
 			public const int address_view = 2131689722;
@@ -113,20 +137,92 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0034
 			public const int bottom = 2131689524;
 			
+			// aapt resource value: 0x7f0f0220
+			public const int bottomLayout = 2131690016;
+			
 			// aapt resource value: 0x7f0f009c
 			public const int bottom_view = 2131689628;
 			
 			// aapt resource value: 0x7f0f00ab
 			public const int btnAdd = 2131689643;
 			
+			// aapt resource value: 0x7f0f0221
+			public const int btnAgree = 2131690017;
+			
+			// aapt resource value: 0x7f0f0222
+			public const int btnCall = 2131690018;
+			
+			// aapt resource value: 0x7f0f0223
+			public const int btnCancel = 2131690019;
+			
+			// aapt resource value: 0x7f0f0224
+			public const int btnCancelAddTracker = 2131690020;
+			
 			// aapt resource value: 0x7f0f00fd
 			public const int btnDistance = 2131689725;
+			
+			// aapt resource value: 0x7f0f0225
+			public const int btnDoneAddTracker = 2131690021;
+			
+			// aapt resource value: 0x7f0f0226
+			public const int btnDontAgree = 2131690022;
+			
+			// aapt resource value: 0x7f0f0227
+			public const int btnEmergency = 2131690023;
+			
+			// aapt resource value: 0x7f0f0228
+			public const int btnFinishCropping = 2131690024;
+			
+			// aapt resource value: 0x7f0f0229
+			public const int btnHistory = 2131690025;
+			
+			// aapt resource value: 0x7f0f022a
+			public const int btnMessage = 2131690026;
+			
+			// aapt resource value: 0x7f0f022b
+			public const int btnMore = 2131690027;
 			
 			// aapt resource value: 0x7f0f0097
 			public const int btnNavigate = 2131689623;
 			
+			// aapt resource value: 0x7f0f022c
+			public const int btnNearby = 2131690028;
+			
+			// aapt resource value: 0x7f0f022d
+			public const int btnNext = 2131690029;
+			
+			// aapt resource value: 0x7f0f022e
+			public const int btnNotif = 2131690030;
+			
+			// aapt resource value: 0x7f0f022f
+			public const int btnPlan = 2131690031;
+			
+			// aapt resource value: 0x7f0f0230
+			public const int btnProceed = 2131690032;
+			
+			// aapt resource value: 0x7f0f0231
+			public const int btnRecenter = 2131690033;
+			
+			// aapt resource value: 0x7f0f0232
+			public const int btnReschedule = 2131690034;
+			
 			// aapt resource value: 0x7f0f0123
 			public const int btnRescheduleTrip = 2131689763;
+			
+			// aapt resource value: 0x7f0f0233
+			public const int btnSOS = 2131690035;
+			
+			// aapt resource value: 0x7f0f0234
+			public const int btnSaveProfile = 2131690036;
+			
+			// aapt resource value: 0x7f0f0235
+			public const int btnSendNow = 2131690037;
+			
+			// aapt resource value: 0x7f0f0236
+			public const int btnShare = 2131690038;
+			
+			// aapt resource value: 0x7f0f0237
+			public const int btnSignIn = 2131690039;
 			
 			// aapt resource value: 0x7f0f009a
 			public const int btnStartTracking = 2131689626;
@@ -137,8 +233,17 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00fe
 			public const int btnTime = 2131689726;
 			
+			// aapt resource value: 0x7f0f0238
+			public const int btnTrack = 2131690040;
+			
+			// aapt resource value: 0x7f0f0239
+			public const int btnTrip = 2131690041;
+			
 			// aapt resource value: 0x7f0f01e2
 			public const int btnViewDetails = 2131689954;
+			
+			// aapt resource value: 0x7f0f023a
+			public const int btn_add = 2131690042;
 			
 			// aapt resource value: 0x7f0f01d9
 			public const int btn_add_contact = 2131689945;
@@ -214,6 +319,9 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f00a6
 			public const int btn_prev = 2131689638;
+			
+			// aapt resource value: 0x7f0f023b
+			public const int btn_remove = 2131690043;
 			
 			// aapt resource value: 0x7f0f01f5
 			public const int btn_rescheduleTrip = 2131689973;
@@ -305,6 +413,33 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f01ad
 			public const int cancel_action = 2131689901;
 			
+			// aapt resource value: 0x7f0f023c
+			public const int cancel_btn = 2131690044;
+			
+			// aapt resource value: 0x7f0f023d
+			public const int cbAccept = 2131690045;
+			
+			// aapt resource value: 0x7f0f023e
+			public const int cbDate = 2131690046;
+			
+			// aapt resource value: 0x7f0f023f
+			public const int cbDays = 2131690047;
+			
+			// aapt resource value: 0x7f0f0240
+			public const int cbDetours = 2131690048;
+			
+			// aapt resource value: 0x7f0f0241
+			public const int cbNotificationTracker = 2131690049;
+			
+			// aapt resource value: 0x7f0f0242
+			public const int cbPeriodicAlerts = 2131690050;
+			
+			// aapt resource value: 0x7f0f0243
+			public const int cbRepeat = 2131690051;
+			
+			// aapt resource value: 0x7f0f0244
+			public const int cbUnwantedStops = 2131690052;
+			
 			// aapt resource value: 0x7f0f016f
 			public const int cb_accept = 2131689839;
 			
@@ -371,6 +506,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0061
 			public const int contentPanel = 2131689569;
 			
+			// aapt resource value: 0x7f0f0245
+			public const int content_frame = 2131690053;
+			
 			// aapt resource value: 0x7f0f00db
 			public const int cropImageView = 2131689691;
 			
@@ -422,8 +560,26 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00fb
 			public const int divider2 = 2131689723;
 			
+			// aapt resource value: 0x7f0f0246
+			public const int dmTextView1 = 2131690054;
+			
 			// aapt resource value: 0x7f0f0079
 			public const int edit_query = 2131689593;
+			
+			// aapt resource value: 0x7f0f0247
+			public const int edtEmailId = 2131690055;
+			
+			// aapt resource value: 0x7f0f0248
+			public const int edtEmgMessage = 2131690056;
+			
+			// aapt resource value: 0x7f0f0249
+			public const int edtFirstName = 2131690057;
+			
+			// aapt resource value: 0x7f0f024a
+			public const int edtLastName = 2131690058;
+			
+			// aapt resource value: 0x7f0f024b
+			public const int edtMobileNo = 2131690059;
 			
 			// aapt resource value: 0x7f0f014a
 			public const int edt_emailid = 2131689802;
@@ -439,6 +595,9 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f014f
 			public const int edt_mobile = 2131689807;
+			
+			// aapt resource value: 0x7f0f024c
+			public const int edt_mobile_no = 2131690060;
 			
 			// aapt resource value: 0x7f0f00be
 			public const int edt_mobile_number = 2131689662;
@@ -467,8 +626,29 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0037
 			public const int enterAlwaysCollapsed = 2131689527;
 			
+			// aapt resource value: 0x7f0f024d
+			public const int etDate = 2131690061;
+			
+			// aapt resource value: 0x7f0f024e
+			public const int etDestinationLocation = 2131690062;
+			
+			// aapt resource value: 0x7f0f024f
+			public const int etDurationHrs = 2131690063;
+			
+			// aapt resource value: 0x7f0f0250
+			public const int etDurationMins = 2131690064;
+			
+			// aapt resource value: 0x7f0f0251
+			public const int etEndTime = 2131690065;
+			
 			// aapt resource value: 0x7f0f00aa
 			public const int etSearch = 2131689642;
+			
+			// aapt resource value: 0x7f0f0252
+			public const int etSourceLocation = 2131690066;
+			
+			// aapt resource value: 0x7f0f0253
+			public const int etStartTime = 2131690067;
 			
 			// aapt resource value: 0x7f0f010d
 			public const int et_date = 2131689741;
@@ -500,6 +680,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f006d
 			public const int expanded_menu = 2131689581;
 			
+			// aapt resource value: 0x7f0f0254
+			public const int fabNavigate = 2131690068;
+			
 			// aapt resource value: 0x7f0f0046
 			public const int fill = 2131689542;
 			
@@ -515,8 +698,17 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f004a
 			public const int @fixed = 2131689546;
 			
+			// aapt resource value: 0x7f0f0255
+			public const int fri = 2131690069;
+			
 			// aapt resource value: 0x7f0f00b9
 			public const int frm_container = 2131689657;
+			
+			// aapt resource value: 0x7f0f0256
+			public const int googleMap = 2131690070;
+			
+			// aapt resource value: 0x7f0f0257
+			public const int heading = 2131690071;
 			
 			// aapt resource value: 0x7f0f01f3
 			public const int helpline_name = 2131689971;
@@ -566,17 +758,44 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f01d3
 			public const int imgArrow = 2131689939;
 			
+			// aapt resource value: 0x7f0f0258
+			public const int imgBattery = 2131690072;
+			
+			// aapt resource value: 0x7f0f0259
+			public const int imgCameraBtn = 2131690073;
+			
+			// aapt resource value: 0x7f0f025a
+			public const int imgCancel = 2131690074;
+			
+			// aapt resource value: 0x7f0f025b
+			public const int imgConnect = 2131690075;
+			
+			// aapt resource value: 0x7f0f025c
+			public const int imgConnectNext = 2131690076;
+			
+			// aapt resource value: 0x7f0f025d
+			public const int imgContactThumbnail = 2131690077;
+			
+			// aapt resource value: 0x7f0f025e
+			public const int imgCropper = 2131690078;
+			
 			// aapt resource value: 0x7f0f00d3
 			public const int imgEditTracker = 2131689683;
 			
 			// aapt resource value: 0x7f0f0205
 			public const int imgEnd = 2131689989;
 			
+			// aapt resource value: 0x7f0f025f
+			public const int imgFuel = 2131690079;
+			
 			// aapt resource value: 0x7f0f0091
 			public const int imgLocationCross = 2131689617;
 			
 			// aapt resource value: 0x7f0f01ce
 			public const int imgProfile = 2131689934;
+			
+			// aapt resource value: 0x7f0f0260
+			public const int imgProfle = 2131690080;
 			
 			// aapt resource value: 0x7f0f01cf
 			public const int imgRemove = 2131689935;
@@ -586,6 +805,9 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f0201
 			public const int imgStart = 2131689985;
+			
+			// aapt resource value: 0x7f0f0261
+			public const int imgWifi = 2131690081;
 			
 			// aapt resource value: 0x7f0f00f7
 			public const int img_battery = 2131689719;
@@ -656,6 +878,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00d6
 			public const int img_thumbnail = 2131689686;
 			
+			// aapt resource value: 0x7f0f0262
+			public const int img_user_placeholder = 2131690082;
+			
 			// aapt resource value: 0x7f0f01e1
 			public const int img_view = 2131689953;
 			
@@ -682,6 +907,15 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f0000
 			public const int item_touch_helper_previous_elevation = 2131689472;
+			
+			// aapt resource value: 0x7f0f0263
+			public const int ivAvatar = 2131690083;
+			
+			// aapt resource value: 0x7f0f0264
+			public const int ivDeleteContact = 2131690084;
+			
+			// aapt resource value: 0x7f0f0265
+			public const int ivStartTrip = 2131690085;
 			
 			// aapt resource value: 0x7f0f018b
 			public const int label_author = 2131689867;
@@ -758,6 +992,21 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f005b
 			public const int list_item = 2131689563;
 			
+			// aapt resource value: 0x7f0f0266
+			public const int llSos = 2131690086;
+			
+			// aapt resource value: 0x7f0f0267
+			public const int lnDateLayout = 2131690087;
+			
+			// aapt resource value: 0x7f0f0268
+			public const int lnDaysLayout = 2131690088;
+			
+			// aapt resource value: 0x7f0f0269
+			public const int lnLowerViews = 2131690089;
+			
+			// aapt resource value: 0x7f0f026a
+			public const int lnRepeat = 2131690090;
+			
 			// aapt resource value: 0x7f0f00a9
 			public const int lnSearchView = 2131689641;
 			
@@ -815,6 +1064,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00a2
 			public const int loading_indicator = 2131689634;
 			
+			// aapt resource value: 0x7f0f026b
+			public const int lstActiveTrip = 2131690091;
+			
 			// aapt resource value: 0x7f0f00f1
 			public const int lstActiveTrips = 2131689713;
 			
@@ -827,11 +1079,29 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00ac
 			public const int lstContacts = 2131689644;
 			
+			// aapt resource value: 0x7f0f026c
+			public const int lstHelpline = 2131690092;
+			
+			// aapt resource value: 0x7f0f026d
+			public const int lstHistory = 2131690093;
+			
+			// aapt resource value: 0x7f0f026e
+			public const int lstLiveFeeds = 2131690094;
+			
+			// aapt resource value: 0x7f0f026f
+			public const int lstMyContacts = 2131690095;
+			
+			// aapt resource value: 0x7f0f0270
+			public const int lstNearby = 2131690096;
+			
 			// aapt resource value: 0x7f0f00cb
 			public const int lstScheduledExpanded = 2131689675;
 			
 			// aapt resource value: 0x7f0f015c
 			public const int lstScheduledTrip = 2131689820;
+			
+			// aapt resource value: 0x7f0f0271
+			public const int lstTripTrackers = 2131690097;
 			
 			// aapt resource value: 0x7f0f011d
 			public const int lst_history = 2131689757;
@@ -857,11 +1127,20 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0121
 			public const int lytDistanceInfo = 2131689761;
 			
+			// aapt resource value: 0x7f0f0272
+			public const int lytEmpty = 2131690098;
+			
 			// aapt resource value: 0x7f0f00fc
 			public const int lytInfo = 2131689724;
 			
+			// aapt resource value: 0x7f0f0273
+			public const int lytLocation = 2131690099;
+			
 			// aapt resource value: 0x7f0f0120
 			public const int lytLocationInfo = 2131689760;
+			
+			// aapt resource value: 0x7f0f0274
+			public const int lytPlaceholder = 2131690100;
 			
 			// aapt resource value: 0x7f0f011f
 			public const int lytReschedule = 2131689759;
@@ -920,8 +1199,14 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f002e
 			public const int middle = 2131689518;
 			
+			// aapt resource value: 0x7f0f0275
+			public const int mim = 2131690101;
+			
 			// aapt resource value: 0x7f0f0049
 			public const int mini = 2131689545;
+			
+			// aapt resource value: 0x7f0f0276
+			public const int mon = 2131690102;
 			
 			// aapt resource value: 0x7f0f019b
 			public const int mr_art = 2131689883;
@@ -1001,6 +1286,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0026
 			public const int multiply = 2131689510;
 			
+			// aapt resource value: 0x7f0f0277
+			public const int myToolbar = 2131690103;
+			
 			// aapt resource value: 0x7f0f00e5
 			public const int navigation_header_container = 2131689701;
 			
@@ -1040,6 +1328,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0060
 			public const int parentPanel = 2131689568;
 			
+			// aapt resource value: 0x7f0f0278
+			public const int pb_location_loading = 2131690104;
+			
 			// aapt resource value: 0x7f0f0043
 			public const int pin = 2131689539;
 			
@@ -1067,6 +1358,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f01c2
 			public const int place_autocomplete_separator = 2131689922;
 			
+			// aapt resource value: 0x7f0f0279
+			public const int profile_pic = 2131690105;
+			
 			// aapt resource value: 0x7f0f0006
 			public const int progress_circular = 2131689478;
 			
@@ -1090,6 +1384,36 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f01b2
 			public const int right_side = 2131689906;
+			
+			// aapt resource value: 0x7f0f027a
+			public const int rlAboutApp = 2131690106;
+			
+			// aapt resource value: 0x7f0f027b
+			public const int rlDeleteAccount = 2131690107;
+			
+			// aapt resource value: 0x7f0f027c
+			public const int rlDuration = 2131690108;
+			
+			// aapt resource value: 0x7f0f027d
+			public const int rlEndTime = 2131690109;
+			
+			// aapt resource value: 0x7f0f027e
+			public const int rlFAQ = 2131690110;
+			
+			// aapt resource value: 0x7f0f027f
+			public const int rlInfoView = 2131690111;
+			
+			// aapt resource value: 0x7f0f0280
+			public const int rlLogout = 2131690112;
+			
+			// aapt resource value: 0x7f0f0281
+			public const int rlNotifications = 2131690113;
+			
+			// aapt resource value: 0x7f0f0282
+			public const int rlProfile = 2131690114;
+			
+			// aapt resource value: 0x7f0f0283
+			public const int rlTermsConditions = 2131690115;
 			
 			// aapt resource value: 0x7f0f015e
 			public const int rl_about_app = 2131689822;
@@ -1139,8 +1463,14 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00c1
 			public const int rl_verify_otp = 2131689665;
 			
+			// aapt resource value: 0x7f0f0284
+			public const int rlt_profile_pic = 2131690116;
+			
 			// aapt resource value: 0x7f0f00ec
 			public const int rv_contacts = 2131689708;
+			
+			// aapt resource value: 0x7f0f0285
+			public const int sat = 2131690117;
 			
 			// aapt resource value: 0x7f0f0013
 			public const int satellite = 2131689491;
@@ -1165,6 +1495,12 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f004b
 			public const int scrollable = 2131689547;
+			
+			// aapt resource value: 0x7f0f0286
+			public const int searchEditText = 2131690118;
+			
+			// aapt resource value: 0x7f0f0287
+			public const int searchView = 2131690119;
 			
 			// aapt resource value: 0x7f0f007b
 			public const int search_badge = 2131689595;
@@ -1235,6 +1571,18 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0008
 			public const int split_action_bar = 2131689480;
 			
+			// aapt resource value: 0x7f0f0288
+			public const int spnDetoursInterval = 2131690120;
+			
+			// aapt resource value: 0x7f0f0289
+			public const int spnPeriodicAlertsInterval = 2131690121;
+			
+			// aapt resource value: 0x7f0f028a
+			public const int spnRemindMe = 2131690122;
+			
+			// aapt resource value: 0x7f0f028b
+			public const int spnUnwantedStopsInterval = 2131690123;
+			
 			// aapt resource value: 0x7f0f013b
 			public const int spn_detours = 2131689787;
 			
@@ -1280,6 +1628,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0082
 			public const int submit_area = 2131689602;
 			
+			// aapt resource value: 0x7f0f028c
+			public const int sun = 2131690124;
+			
 			// aapt resource value: 0x7f0f0096
 			public const int tabMenu = 2131689622;
 			
@@ -1301,11 +1652,17 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f01bb
 			public const int text2 = 2131689915;
 			
+			// aapt resource value: 0x7f0f028d
+			public const int textSos = 2131690125;
+			
 			// aapt resource value: 0x7f0f0065
 			public const int textSpacerNoButtons = 2131689573;
 			
 			// aapt resource value: 0x7f0f0064
 			public const int textSpacerNoTitle = 2131689572;
+			
+			// aapt resource value: 0x7f0f028e
+			public const int textTitle = 2131690126;
 			
 			// aapt resource value: 0x7f0f0183
 			public const int text_headline = 2131689859;
@@ -1319,6 +1676,9 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f000d
 			public const int textinput_error = 2131689485;
 			
+			// aapt resource value: 0x7f0f028f
+			public const int thu = 2131690127;
+			
 			// aapt resource value: 0x7f0f01b3
 			public const int time = 2131689907;
 			
@@ -1331,11 +1691,23 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f006c
 			public const int titleDividerNoCustom = 2131689580;
 			
+			// aapt resource value: 0x7f0f0290
+			public const int titleTextView = 2131690128;
+			
 			// aapt resource value: 0x7f0f006a
 			public const int title_template = 2131689578;
 			
+			// aapt resource value: 0x7f0f0291
+			public const int toolBar = 2131690129;
+			
 			// aapt resource value: 0x7f0f0087
 			public const int toolbar = 2131689607;
+			
+			// aapt resource value: 0x7f0f0292
+			public const int toolbarTitle = 2131690130;
+			
+			// aapt resource value: 0x7f0f0293
+			public const int toolbara = 2131690131;
 			
 			// aapt resource value: 0x7f0f01ca
 			public const int tooltip_description = 2131689930;
@@ -1361,6 +1733,12 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f000b
 			public const int transition_scene_layoutid_cache = 2131689483;
 			
+			// aapt resource value: 0x7f0f0294
+			public const int tue = 2131690132;
+			
+			// aapt resource value: 0x7f0f0295
+			public const int tvBatteryLevel = 2131690133;
+			
 			// aapt resource value: 0x7f0f00d7
 			public const int tvContactInitial = 2131689687;
 			
@@ -1370,8 +1748,20 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f00da
 			public const int tvContactNumber = 2131689690;
 			
+			// aapt resource value: 0x7f0f0296
+			public const int tvCount = 2131690134;
+			
 			// aapt resource value: 0x7f0f008d
 			public const int tvCurrentLoc = 2131689613;
+			
+			// aapt resource value: 0x7f0f0297
+			public const int tvGroupTitle = 2131690135;
+			
+			// aapt resource value: 0x7f0f0298
+			public const int tvHelplineName = 2131690136;
+			
+			// aapt resource value: 0x7f0f0299
+			public const int tvHelplineNumber = 2131690137;
 			
 			// aapt resource value: 0x7f0f0090
 			public const int tvLastUpdated = 2131689616;
@@ -1382,8 +1772,38 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f008e
 			public const int tvLocation = 2131689614;
 			
+			// aapt resource value: 0x7f0f029a
+			public const int tvMessage = 2131690138;
+			
+			// aapt resource value: 0x7f0f029b
+			public const int tvName = 2131690139;
+			
+			// aapt resource value: 0x7f0f029c
+			public const int tvNearby = 2131690140;
+			
+			// aapt resource value: 0x7f0f029d
+			public const int tvNotifCount = 2131690141;
+			
 			// aapt resource value: 0x7f0f0092
 			public const int tvRange = 2131689618;
+			
+			// aapt resource value: 0x7f0f029e
+			public const int tvScreenTitle = 2131690142;
+			
+			// aapt resource value: 0x7f0f029f
+			public const int tvStatus = 2131690143;
+			
+			// aapt resource value: 0x7f0f02a0
+			public const int tvSuggest = 2131690144;
+			
+			// aapt resource value: 0x7f0f02a1
+			public const int tvTime = 2131690145;
+			
+			// aapt resource value: 0x7f0f02a2
+			public const int tvTitle = 2131690146;
+			
+			// aapt resource value: 0x7f0f02a3
+			public const int tvToolbarTitle = 2131690147;
 			
 			// aapt resource value: 0x7f0f01d2
 			public const int tvTrackeeName = 2131689938;
@@ -1393,6 +1813,9 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f01ff
 			public const int tvTripCount = 2131689983;
+			
+			// aapt resource value: 0x7f0f02a4
+			public const int tvVersionNumber = 2131690148;
 			
 			// aapt resource value: 0x7f0f0093
 			public const int tv_battery_level = 2131689619;
@@ -1442,8 +1865,17 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f008a
 			public const int tv_version = 2131689610;
 			
+			// aapt resource value: 0x7f0f02a5
+			public const int txtAddress = 2131690149;
+			
+			// aapt resource value: 0x7f0f02a6
+			public const int txtAgree = 2131690150;
+			
 			// aapt resource value: 0x7f0f0164
 			public const int txtCount = 2131689828;
+			
+			// aapt resource value: 0x7f0f02a7
+			public const int txtCounter = 2131690151;
 			
 			// aapt resource value: 0x7f0f00f8
 			public const int txtDate = 2131689720;
@@ -1451,17 +1883,44 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f0098
 			public const int txtDescription = 2131689624;
 			
+			// aapt resource value: 0x7f0f02a8
+			public const int txtDestAddress = 2131690152;
+			
+			// aapt resource value: 0x7f0f02a9
+			public const int txtDestinationAddress = 2131690153;
+			
+			// aapt resource value: 0x7f0f02aa
+			public const int txtEndTime = 2131690154;
+			
 			// aapt resource value: 0x7f0f00d1
 			public const int txtLatLng = 2131689681;
+			
+			// aapt resource value: 0x7f0f02ab
+			public const int txtName = 2131690155;
 			
 			// aapt resource value: 0x7f0f01fd
 			public const int txtNotification = 2131689981;
 			
+			// aapt resource value: 0x7f0f02ac
+			public const int txtSnippet = 2131690156;
+			
+			// aapt resource value: 0x7f0f02ad
+			public const int txtSourceAddress = 2131690157;
+			
+			// aapt resource value: 0x7f0f02ae
+			public const int txtSrcAddress = 2131690158;
+			
 			// aapt resource value: 0x7f0f00f9
 			public const int txtTime = 2131689721;
 			
+			// aapt resource value: 0x7f0f02af
+			public const int txtTitle = 2131690159;
+			
 			// aapt resource value: 0x7f0f0122
 			public const int txtTrackers = 2131689762;
+			
+			// aapt resource value: 0x7f0f02b0
+			public const int txt_Title = 2131690160;
 			
 			// aapt resource value: 0x7f0f0145
 			public const int txt_alerts_min = 2131689797;
@@ -1514,8 +1973,20 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f01d7
 			public const int txt_number = 2131689943;
 			
+			// aapt resource value: 0x7f0f02b1
+			public const int txt_otp_four = 2131690161;
+			
 			// aapt resource value: 0x7f0f00bd
 			public const int txt_otp_note = 2131689661;
+			
+			// aapt resource value: 0x7f0f02b2
+			public const int txt_otp_one = 2131690162;
+			
+			// aapt resource value: 0x7f0f02b3
+			public const int txt_otp_three = 2131690163;
+			
+			// aapt resource value: 0x7f0f02b4
+			public const int txt_otp_two = 2131690164;
 			
 			// aapt resource value: 0x7f0f013f
 			public const int txt_periodic_alerts = 2131689791;
@@ -1541,6 +2012,12 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f01ee
 			public const int txt_title = 2131689966;
 			
+			// aapt resource value: 0x7f0f02b5
+			public const int txt_tracker_name = 2131690165;
+			
+			// aapt resource value: 0x7f0f02b6
+			public const int txt_tracker_num = 2131690166;
+			
 			// aapt resource value: 0x7f0f012d
 			public const int txt_unwanted_stops = 2131689773;
 			
@@ -1549,6 +2026,12 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f0024
 			public const int useLogo = 2131689508;
+			
+			// aapt resource value: 0x7f0f02b7
+			public const int vWebView = 2131690167;
+			
+			// aapt resource value: 0x7f0f02b8
+			public const int vfDateWeek = 2131690168;
 			
 			// aapt resource value: 0x7f0f012f
 			public const int view_divider = 2131689775;
@@ -1586,11 +2069,17 @@ namespace EmergencyApp
 			// aapt resource value: 0x7f0f009e
 			public const int vw_center = 2131689630;
 			
+			// aapt resource value: 0x7f0f02b9
+			public const int wdvDays = 2131690169;
+			
 			// aapt resource value: 0x7f0f018a
 			public const int web_update_details = 2131689866;
 			
 			// aapt resource value: 0x7f0f016d
 			public const int web_view = 2131689837;
+			
+			// aapt resource value: 0x7f0f02ba
+			public const int wed = 2131690170;
 			
 			// aapt resource value: 0x7f0f0019
 			public const int wide = 2131689497;
@@ -1615,7 +2104,22 @@ namespace EmergencyApp
 			
 			// aapt resource value: 0x7f0f017f
 			public const int wrapper_messages_buttons = 2131689855;
+						
+			// aapt resource value: 0x7f0f02bb
+			public const int btnContacts = 2131690171;
 			
+			// aapt resource value: 0x7f0f02bc
+			public const int bottomMenuView = 2131690172;
+			
+			// aapt resource value: 0x7f0f02bd
+			public const int tabActive = 2131690173;
+			
+			// aapt resource value: 0x7f0f02be
+			public const int tabScheduled = 2131690174;
+			
+			// aapt resource value: 0x7f0f02bf
+			public const int tabCompleted = 2131690175;
+
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

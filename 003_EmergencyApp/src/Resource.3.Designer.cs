@@ -5,6 +5,87 @@ namespace EmergencyApp {
 		
 		public class Layout {
 			
+			// aapt resource value: 0x7f04009e
+			public const int ActionBarWithTitleImage = 2130968734;
+			
+			// aapt resource value: 0x7f04009f
+			public const int ActionbarTextLayout = 2130968735;
+			
+			// aapt resource value: 0x7f0400a0
+			public const int ActiveTripsLayout = 2130968736;
+			
+			// aapt resource value: 0x7f0400a1
+			public const int ActiveTripsViewHolder = 2130968737;
+			
+			// aapt resource value: 0x7f0400a2
+			public const int AddTrackerListItemLayout = 2130968738;
+			
+			// aapt resource value: 0x7f0400a3
+			public const int AddTrackersLayout = 2130968739;
+			
+			// aapt resource value: 0x7f0400a4
+			public const int AutoSuggestionActivity_Layout = 2130968740;
+			
+			// aapt resource value: 0x7f0400a5
+			public const int CompletedTripDetailLayout = 2130968741;
+			
+			// aapt resource value: 0x7f0400a6
+			public const int CompletedTripListItem = 2130968742;
+			
+			// aapt resource value: 0x7f0400a7
+			public const int CompletedTripMasterLayout = 2130968743;
+			
+			// aapt resource value: 0x7f0400a8
+			public const int CompletedTripsLayout = 2130968744;
+			
+			// aapt resource value: 0x7f0400a9
+			public const int ContactGroupViewHolder = 2130968745;
+			
+			// aapt resource value: 0x7f0400aa
+			public const int ContactViewHolder = 2130968746;
+			
+			// aapt resource value: 0x7f0400ab
+			public const int CropImageLayout = 2130968747;
+			
+			// aapt resource value: 0x7f0400ac
+			public const int CustomActionBar = 2130968748;
+			
+			// aapt resource value: 0x7f0400ad
+			public const int HeaderLayoutWithoutLocation = 2130968749;
+			
+			// aapt resource value: 0x7f0400ae
+			public const int HelplineListRow = 2130968750;
+			
+			// aapt resource value: 0x7f0400af
+			public const int Home = 2130968751;
+			
+			// aapt resource value: 0x7f0400b0
+			public const int MapInfoWindow = 2130968752;
+			
+			// aapt resource value: 0x7f0400b1
+			public const int NearbyListRow = 2130968753;
+			
+			// aapt resource value: 0x7f0400b2
+			public const int NewLogin = 2130968754;
+			
+			// aapt resource value: 0x7f0400b3
+			public const int NotificationLayout = 2130968755;
+			
+			// aapt resource value: 0x7f0400b4
+			public const int ScheduledTripsLayout = 2130968756;
+			
+			// aapt resource value: 0x7f0400b5
+			public const int SosLayout = 2130968757;
+			
+			// aapt resource value: 0x7f0400b6
+			public const int ToolBarWithBackButton = 2130968758;
+			
+			// aapt resource value: 0x7f0400b7
+			public const int TripGroupViewHolder = 2130968759;
+			
+			// aapt resource value: 0x7f0400b8
+			public const int WebViewContent = 2130968760;
+			
 			// aapt resource value: 0x7f040000
 			public const int abc_action_bar_title_item = 2130968576;
 			
@@ -86,6 +167,12 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f04001a
 			public const int abc_select_dialog_material = 2130968602;
 			
+			// aapt resource value: 0x7f0400b9
+			public const int about_activity = 2130968761;
+			
+			// aapt resource value: 0x7f0400ba
+			public const int actionbar_title = 2130968762;
+			
 			// aapt resource value: 0x7f04001b
 			public const int activity_about = 2130968603;
 			
@@ -140,6 +227,9 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f04002c
 			public const int actvity_splash = 2130968620;
 			
+			// aapt resource value: 0x7f0400bb
+			public const int autosuggestlayout = 2130968763;
+			
 			// aapt resource value: 0x7f04002d
 			public const int contact_view = 2130968621;
 			
@@ -148,6 +238,9 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f04002f
 			public const int crop_image_view = 2130968623;
+			
+			// aapt resource value: 0x7f0400bc
+			public const int custom_info_window = 2130968764;
 			
 			// aapt resource value: 0x7f040030
 			public const int design_bottom_navigation_item = 2130968624;
@@ -191,6 +284,9 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f04003d
 			public const int design_text_input_password_icon = 2130968637;
 			
+			// aapt resource value: 0x7f0400bd
+			public const int dialog_accounts = 2130968765;
+			
 			// aapt resource value: 0x7f04003e
 			public const int dialog_add_tracker = 2130968638;
 			
@@ -206,8 +302,14 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f040042
 			public const int fragment_active_trip = 2130968642;
 			
+			// aapt resource value: 0x7f0400be
+			public const int fragment_active_trip_detail = 2130968766;
+			
 			// aapt resource value: 0x7f040043
 			public const int fragment_activetrip_detail = 2130968643;
+			
+			// aapt resource value: 0x7f0400bf
+			public const int fragment_add_trackers = 2130968767;
 			
 			// aapt resource value: 0x7f040044
 			public const int fragment_completed_detail = 2130968644;
@@ -235,6 +337,9 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f04004c
 			public const int fragment_nearby = 2130968652;
+			
+			// aapt resource value: 0x7f0400c0
+			public const int fragment_nearby_destinations = 2130968768;
 			
 			// aapt resource value: 0x7f04004d
 			public const int fragment_nearby_detail = 2130968653;
@@ -269,6 +374,9 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f040057
 			public const int fragment_tracker = 2130968663;
 			
+			// aapt resource value: 0x7f0400c1
+			public const int fragment_tracker_scheduled_trips = 2130968769;
+			
 			// aapt resource value: 0x7f040058
 			public const int fragment_tracker_scheduledtrips = 2130968664;
 			
@@ -277,6 +385,12 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f04005a
 			public const int fragment_webview = 2130968666;
+			
+			// aapt resource value: 0x7f0400c2
+			public const int help_line = 2130968770;
+			
+			// aapt resource value: 0x7f0400c3
+			public const int history_list_item = 2130968771;
 			
 			// aapt resource value: 0x7f04005b
 			public const int hockeyapp_activity_expiry_info = 2130968667;
@@ -296,6 +410,21 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f040060
 			public const int hockeyapp_view_feedback_message = 2130968672;
 			
+			// aapt resource value: 0x7f0400c4
+			public const int item_change_number_add_tracker = 2130968772;
+			
+			// aapt resource value: 0x7f0400c5
+			public const int item_change_number_tracker = 2130968773;
+			
+			// aapt resource value: 0x7f0400c6
+			public const int list_completed_trip = 2130968774;
+			
+			// aapt resource value: 0x7f0400c7
+			public const int live_feed_view = 2130968775;
+			
+			// aapt resource value: 0x7f0400c8
+			public const int map_info = 2130968776;
+			
 			// aapt resource value: 0x7f040061
 			public const int mr_chooser_dialog = 2130968673;
 			
@@ -314,6 +443,12 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f040066
 			public const int mr_volume_control = 2130968678;
 			
+			// aapt resource value: 0x7f0400c9
+			public const int my_action_bar = 2130968777;
+			
+			// aapt resource value: 0x7f0400ca
+			public const int my_contacts = 2130968778;
+			
 			// aapt resource value: 0x7f040067
 			public const int notification_action = 2130968679;
 			
@@ -325,6 +460,9 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f04006a
 			public const int notification_media_cancel_action = 2130968682;
+			
+			// aapt resource value: 0x7f0400cb
+			public const int notification_spinner_item = 2130968779;
 			
 			// aapt resource value: 0x7f04006b
 			public const int notification_template_big_media = 2130968683;
@@ -377,6 +515,9 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f04007b
 			public const int profile = 2130968699;
 			
+			// aapt resource value: 0x7f0400cc
+			public const int profile_custom_layout = 2130968780;
+			
 			// aapt resource value: 0x7f04007c
 			public const int select_dialog_item_material = 2130968700;
 			
@@ -386,14 +527,32 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f04007e
 			public const int select_dialog_singlechoice_material = 2130968702;
 			
+			// aapt resource value: 0x7f0400cd
+			public const int sos_button = 2130968781;
+			
+			// aapt resource value: 0x7f0400ce
+			public const int sos_widget = 2130968782;
+			
 			// aapt resource value: 0x7f04007f
 			public const int spinner_dropdown_item = 2130968703;
 			
 			// aapt resource value: 0x7f040080
 			public const int support_simple_spinner_dropdown_item = 2130968704;
 			
+			// aapt resource value: 0x7f0400cf
+			public const int title_bar_text = 2130968783;
+			
+			// aapt resource value: 0x7f0400d0
+			public const int toolbar_layout_new = 2130968784;
+			
+			// aapt resource value: 0x7f0400d1
+			public const int toolbar_rc_details = 2130968785;
+			
 			// aapt resource value: 0x7f040081
 			public const int tooltip = 2130968705;
+			
+			// aapt resource value: 0x7f0400d2
+			public const int tracker_row = 2130968786;
 			
 			// aapt resource value: 0x7f040082
 			public const int tracker_view = 2130968706;
@@ -505,6 +664,27 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f030000
 			public const int Icon = 2130903040;
 			
+			// aapt resource value: 0x7f030001
+			public const int end1 = 2130903041;
+			
+			// aapt resource value: 0x7f030002
+			public const int ic_add_new = 2130903042;
+			
+			// aapt resource value: 0x7f030003
+			public const int ic_button_active = 2130903043;
+			
+			// aapt resource value: 0x7f030004
+			public const int ic_button_disable = 2130903044;
+			
+			// aapt resource value: 0x7f030005
+			public const int ic_launcher = 2130903045;
+			
+			// aapt resource value: 0x7f030006
+			public const int ic_profile = 2130903046;
+			
+			// aapt resource value: 0x7f030007
+			public const int start1 = 2130903047;
+			
 			static Mipmap() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -518,11 +698,17 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f090000
 			public const int beep = 2131296256;
 			
+			// aapt resource value: 0x7f090003
+			public const int crystal = 2131296259;
+			
 			// aapt resource value: 0x7f090001
 			public const int custom_map_style = 2131296257;
 			
 			// aapt resource value: 0x7f090002
 			public const int gps_lost = 2131296258;
+			
+			// aapt resource value: 0x7f090004
+			public const int sos_warning_sound = 2131296260;
 			
 			static Raw() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -534,11 +720,59 @@ namespace EmergencyApp {
 		
 		public class String {
 			
+			// aapt resource value: 0x7f0d0141
+			public const int Alert = 2131558721;
+			
 			// aapt resource value: 0x7f0d0058
 			public const int ApplicationName = 2131558488;
 			
+			// aapt resource value: 0x7f0d0142
+			public const int CHECK_CONNECTION = 2131558722;
+			
+			// aapt resource value: 0x7f0d0143
+			public const int Cancel_txt = 2131558723;
+			
+			// aapt resource value: 0x7f0d0144
+			public const int Delete_Contact_Text = 2131558724;
+			
+			// aapt resource value: 0x7f0d0145
+			public const int Delete_Label = 2131558725;
+			
 			// aapt resource value: 0x7f0d0057
 			public const int Hello = 2131558487;
+			
+			// aapt resource value: 0x7f0d0146
+			public const int LandingPage_toast_nopreloadedNumber = 2131558726;
+			
+			// aapt resource value: 0x7f0d0147
+			public const int No = 2131558727;
+			
+			// aapt resource value: 0x7f0d0148
+			public const int NoInternetConnection = 2131558728;
+			
+			// aapt resource value: 0x7f0d0149
+			public const int Rename_Profile_Pic_Label = 2131558729;
+			
+			// aapt resource value: 0x7f0d014a
+			public const int SOS_Activity_Title = 2131558730;
+			
+			// aapt resource value: 0x7f0d014b
+			public const int ST_OK = 2131558731;
+			
+			// aapt resource value: 0x7f0d014c
+			public const int ST_SOME_ERR = 2131558732;
+			
+			// aapt resource value: 0x7f0d014d
+			public const int Tracker_Add_Activity_Title = 2131558733;
+			
+			// aapt resource value: 0x7f0d014e
+			public const int Tracker_Add_Max_Select_Number = 2131558734;
+			
+			// aapt resource value: 0x7f0d014f
+			public const int Trip_Edit_Warning_Message = 2131558735;
+			
+			// aapt resource value: 0x7f0d0150
+			public const int Unsave_Profile_Pic_Title = 2131558736;
 			
 			// aapt resource value: 0x7f0d0029
 			public const int abc_action_bar_home_description = 2131558441;
@@ -633,14 +867,35 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d003b
 			public const int abc_toolbar_collapse_description = 2131558459;
 			
+			// aapt resource value: 0x7f0d0151
+			public const int about = 2131558737;
+			
 			// aapt resource value: 0x7f0d00cd
 			public const int about_app = 2131558605;
+			
+			// aapt resource value: 0x7f0d0152
+			public const int about_us_caption = 2131558738;
+			
+			// aapt resource value: 0x7f0d0153
+			public const int accept_terms_conditions_validation_message = 2131558739;
 			
 			// aapt resource value: 0x7f0d0140
 			public const int active_trip_delete_account_message = 2131558720;
 			
+			// aapt resource value: 0x7f0d0154
+			public const int active_trip_delete_confirmation = 2131558740;
+			
+			// aapt resource value: 0x7f0d0155
+			public const int active_trip_logout_confirmation = 2131558741;
+			
 			// aapt resource value: 0x7f0d0108
 			public const int active_trip_logout_message = 2131558664;
+			
+			// aapt resource value: 0x7f0d0156
+			public const int addLbl = 2131558742;
+			
+			// aapt resource value: 0x7f0d0157
+			public const int addNewTracker = 2131558743;
 			
 			// aapt resource value: 0x7f0d00af
 			public const int add_contact_button = 2131558575;
@@ -678,14 +933,23 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0116
 			public const int alert_select_min_tracker = 2131558678;
 			
+			// aapt resource value: 0x7f0d0158
+			public const int alert_title_Text = 2131558744;
+			
 			// aapt resource value: 0x7f0d0013
 			public const int app_name = 2131558419;
+			
+			// aapt resource value: 0x7f0d0159
+			public const int app_tnc_caption = 2131558745;
 			
 			// aapt resource value: 0x7f0d004a
 			public const int appbar_scrolling_view_behavior = 2131558474;
 			
 			// aapt resource value: 0x7f0d00fa
 			public const int approx_hrs = 2131558650;
+			
+			// aapt resource value: 0x7f0d015a
+			public const int are_you_sure_cancel = 2131558746;
 			
 			// aapt resource value: 0x7f0d004b
 			public const int bottom_sheet_behavior = 2131558475;
@@ -704,6 +968,12 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f0d0139
 			public const int change_number = 2131558713;
+			
+			// aapt resource value: 0x7f0d015b
+			public const int change_number_limit = 2131558747;
+			
+			// aapt resource value: 0x7f0d015c
+			public const int change_number_one_limit = 2131558748;
 			
 			// aapt resource value: 0x7f0d004c
 			public const int character_counter_pattern = 2131558476;
@@ -771,11 +1041,20 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0122
 			public const int confirm_edit_trip = 2131558690;
 			
+			// aapt resource value: 0x7f0d015d
+			public const int confirm_exit_message = 2131558749;
+			
 			// aapt resource value: 0x7f0d00ef
 			public const int confirm_exit_msg = 2131558639;
 			
+			// aapt resource value: 0x7f0d015e
+			public const int confirm_exit_text = 2131558750;
+			
 			// aapt resource value: 0x7f0d0115
 			public const int confirm_stop_trip = 2131558677;
+			
+			// aapt resource value: 0x7f0d015f
+			public const int confirm_text = 2131558751;
 			
 			// aapt resource value: 0x7f0d00f5
 			public const int connect_next_configuration_confirmation_message = 2131558645;
@@ -791,6 +1070,12 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f0d00c8
 			public const int contacts = 2131558600;
+			
+			// aapt resource value: 0x7f0d0160
+			public const int copied = 2131558752;
+			
+			// aapt resource value: 0x7f0d0161
+			public const int create_a_trip_screen_title = 2131558753;
 			
 			// aapt resource value: 0x7f0d00df
 			public const int create_trip = 2131558623;
@@ -822,17 +1107,26 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d013e
 			public const int delete_account = 2131558718;
 			
+			// aapt resource value: 0x7f0d0162
+			public const int delete_account_warning_message = 2131558754;
+			
 			// aapt resource value: 0x7f0d0104
 			public const int delete_trip = 2131558660;
 			
 			// aapt resource value: 0x7f0d0117
 			public const int disagree_logout_msg = 2131558679;
 			
+			// aapt resource value: 0x7f0d0163
+			public const int discard = 2131558755;
+			
 			// aapt resource value: 0x7f0d0136
 			public const int discard_trip_msg = 2131558710;
 			
 			// aapt resource value: 0x7f0d0138
 			public const int do_not_share_link = 2131558712;
+			
+			// aapt resource value: 0x7f0d0164
+			public const int do_you_want_to_cancel_sign_up = 2131558756;
 			
 			// aapt resource value: 0x7f0d00bb
 			public const int dont_agree = 2131558587;
@@ -851,6 +1145,9 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f0d00e7
 			public const int emergency_txt_msg = 2131558631;
+			
+			// aapt resource value: 0x7f0d0165
+			public const int end = 2131558757;
 			
 			// aapt resource value: 0x7f0d00de
 			public const int end_time = 2131558622;
@@ -899,6 +1196,12 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f0d00ce
 			public const int faq = 2131558606;
+			
+			// aapt resource value: 0x7f0d0166
+			public const int faqs_caption = 2131558758;
+			
+			// aapt resource value: 0x7f0d0167
+			public const int fetchingTripsOffline = 2131558759;
 			
 			// aapt resource value: 0x7f0d00e4
 			public const int first_name = 2131558628;
@@ -1176,6 +1479,18 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d00be
 			public const int i_am_tracking = 2131558590;
 			
+			// aapt resource value: 0x7f0d0168
+			public const int internet_connection_error = 2131558760;
+			
+			// aapt resource value: 0x7f0d0169
+			public const int internet_not_connected = 2131558761;
+			
+			// aapt resource value: 0x7f0d016a
+			public const int invalid_start_time = 2131558762;
+			
+			// aapt resource value: 0x7f0d016b
+			public const int invalid_time = 2131558763;
+			
 			// aapt resource value: 0x7f0d00e5
 			public const int last_name = 2131558629;
 			
@@ -1191,6 +1506,15 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0109
 			public const int logout_confirmation_messge = 2131558665;
 			
+			// aapt resource value: 0x7f0d016c
+			public const int logout_warning_message = 2131558764;
+			
+			// aapt resource value: 0x7f0d016d
+			public const int maxTrackersError = 2131558765;
+			
+			// aapt resource value: 0x7f0d016e
+			public const int max_trackers = 2131558766;
+			
 			// aapt resource value: 0x7f0d00eb
 			public const int message = 2131558635;
 			
@@ -1205,6 +1529,9 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f0d013d
 			public const int mobile_number_multiple_number = 2131558717;
+			
+			// aapt resource value: 0x7f0d016f
+			public const int mobile_validation = 2131558767;
 			
 			// aapt resource value: 0x7f0d012b
 			public const int mobile_verification = 2131558699;
@@ -1281,11 +1608,41 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0132
 			public const int msg_otp_verified = 2131558706;
 			
+			// aapt resource value: 0x7f0d0170
+			public const int my_trip_missing_fields = 2131558768;
+			
+			// aapt resource value: 0x7f0d0171
+			public const int nearby = 2131558769;
+			
+			// aapt resource value: 0x7f0d0172
+			public const int networkErrMessage = 2131558770;
+			
+			// aapt resource value: 0x7f0d0173
+			public const int network_connectivity_unavailable = 2131558771;
+			
+			// aapt resource value: 0x7f0d0174
+			public const int network_error = 2131558772;
+			
 			// aapt resource value: 0x7f0d0123
 			public const int new_version_msg = 2131558691;
 			
 			// aapt resource value: 0x7f0d00f1
 			public const int no = 2131558641;
+			
+			// aapt resource value: 0x7f0d0175
+			public const int noLocation = 2131558773;
+			
+			// aapt resource value: 0x7f0d0176
+			public const int noTrackersError = 2131558774;
+			
+			// aapt resource value: 0x7f0d0177
+			public const int no_caption = 2131558775;
+			
+			// aapt resource value: 0x7f0d0178
+			public const int no_internet = 2131558776;
+			
+			// aapt resource value: 0x7f0d0179
+			public const int no_internet_alert_message = 2131558777;
 			
 			// aapt resource value: 0x7f0d010f
 			public const int no_location = 2131558671;
@@ -1293,8 +1650,17 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d00d3
 			public const int no_network_available = 2131558611;
 			
+			// aapt resource value: 0x7f0d017a
+			public const int no_netwrok_connection_message = 2131558778;
+			
 			// aapt resource value: 0x7f0d00f8
 			public const int no_record_found = 2131558648;
+			
+			// aapt resource value: 0x7f0d017b
+			public const int no_starttime_days = 2131558779;
+			
+			// aapt resource value: 0x7f0d017c
+			public const int no_thanks_caption = 2131558780;
 			
 			// aapt resource value: 0x7f0d0118
 			public const int no_valid_number = 2131558680;
@@ -1308,11 +1674,17 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d00cc
 			public const int notifications = 2131558604;
 			
+			// aapt resource value: 0x7f0d017d
+			public const int notifications_and_tracking_settings = 2131558781;
+			
 			// aapt resource value: 0x7f0d00ec
 			public const int offline_settings_err_msg = 2131558636;
 			
 			// aapt resource value: 0x7f0d00d4
 			public const int ok = 2131558612;
+			
+			// aapt resource value: 0x7f0d017e
+			public const int ok_text = 2131558782;
 			
 			// aapt resource value: 0x7f0d00f6
 			public const int old_vcf_file_confirmation_message = 2131558646;
@@ -1347,14 +1719,44 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0001
 			public const int place_autocomplete_search_hint = 2131558401;
 			
+			// aapt resource value: 0x7f0d017f
+			public const int please_select_trackers = 2131558783;
+			
+			// aapt resource value: 0x7f0d0180
+			public const int pls_select_destination_location = 2131558784;
+			
+			// aapt resource value: 0x7f0d0181
+			public const int pls_select_source_location = 2131558785;
+			
+			// aapt resource value: 0x7f0d0182
+			public const int pls_select_trip_date = 2131558786;
+			
+			// aapt resource value: 0x7f0d0183
+			public const int pls_select_trip_duration = 2131558787;
+			
+			// aapt resource value: 0x7f0d0184
+			public const int pls_select_trip_end_time = 2131558788;
+			
+			// aapt resource value: 0x7f0d0185
+			public const int pls_select_weekday = 2131558789;
+			
 			// aapt resource value: 0x7f0d00cf
 			public const int profile = 2131558607;
+			
+			// aapt resource value: 0x7f0d0186
+			public const int profile_picture = 2131558790;
+			
+			// aapt resource value: 0x7f0d0187
+			public const int profile_toolbar_text = 2131558791;
 			
 			// aapt resource value: 0x7f0d0125
 			public const int quit = 2131558693;
 			
 			// aapt resource value: 0x7f0d00db
 			public const int remind_me = 2131558619;
+			
+			// aapt resource value: 0x7f0d0188
+			public const int remove_number_text = 2131558792;
 			
 			// aapt resource value: 0x7f0d00e3
 			public const int repeat = 2131558627;
@@ -1391,6 +1793,9 @@ namespace EmergencyApp {
 			
 			// aapt resource value: 0x7f0d00e2
 			public const int select_end_location = 2131558626;
+			
+			// aapt resource value: 0x7f0d0189
+			public const int select_one_contact = 2131558793;
 			
 			// aapt resource value: 0x7f0d00da
 			public const int select_time = 2131558618;
@@ -1431,8 +1836,20 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d00b6
 			public const int sellanex_emergency_assist = 2131558582;
 			
+			// aapt resource value: 0x7f0d018a
+			public const int str_sos_and_call = 2131558794;
+			
+			// aapt resource value: 0x7f0d018b
+			public const int sure_to_end_trip = 2131558795;
+			
 			// aapt resource value: 0x7f0d00b9
 			public const int terms_conditions = 2131558585;
+			
+			// aapt resource value: 0x7f0d018c
+			public const int the_tracker_has_completed_the_trip = 2131558796;
+			
+			// aapt resource value: 0x7f0d018d
+			public const int title_delete_account = 2131558797;
 			
 			// aapt resource value: 0x7f0d00bd
 			public const int to_create_trip = 2131558589;
@@ -1440,11 +1857,17 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0137
 			public const int track_link_sms = 2131558711;
 			
+			// aapt resource value: 0x7f0d018e
+			public const int tracker_track = 2131558798;
+			
 			// aapt resource value: 0x7f0d010b
 			public const int trackers_for_trip = 2131558667;
 			
 			// aapt resource value: 0x7f0d00b5
 			public const int trip = 2131558581;
+			
+			// aapt resource value: 0x7f0d018f
+			public const int tripDetails = 2131558799;
 			
 			// aapt resource value: 0x7f0d00b3
 			public const int trip_action_emergency = 2131558579;
@@ -1461,14 +1884,23 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0121
 			public const int trip_created_succsess = 2131558689;
 			
+			// aapt resource value: 0x7f0d0190
+			public const int trip_created_sucess = 2131558800;
+			
 			// aapt resource value: 0x7f0d0110
 			public const int trip_deleted = 2131558672;
 			
 			// aapt resource value: 0x7f0d00ca
 			public const int trip_details = 2131558602;
 			
+			// aapt resource value: 0x7f0d0191
+			public const int trip_discard_message = 2131558801;
+			
 			// aapt resource value: 0x7f0d00fb
 			public const int trip_end_time = 2131558651;
+			
+			// aapt resource value: 0x7f0d0192
+			public const int trip_schedule = 2131558802;
 			
 			// aapt resource value: 0x7f0d011d
 			public const int trip_start_dialog_permission = 2131558685;
@@ -1482,6 +1914,9 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d00e8
 			public const int type_msg = 2131558632;
 			
+			// aapt resource value: 0x7f0d0193
+			public const int understand_txt = 2131558803;
+			
 			// aapt resource value: 0x7f0d0124
 			public const int update = 2131558692;
 			
@@ -1494,14 +1929,88 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d00f0
 			public const int yes = 2131558640;
 			
+			// aapt resource value: 0x7f0d0194
+			public const int yes_caption = 2131558804;
+			
 			// aapt resource value: 0x7f0d00e9
 			public const int your_trip_is_on = 2131558633;
+						
+			// aapt resource value: 0x7f0d0195
+			public const int tour_sos = 2131558805;
 			
+			// aapt resource value: 0x7f0d0196
+			public const int tour_trips = 2131558806;
+			
+			// aapt resource value: 0x7f0d0197
+			public const int tour_trackers = 2131558807;
+			
+			// aapt resource value: 0x7f0d0198
+			public const int tour_next = 2131558808;
+			
+			// aapt resource value: 0x7f0d0199
+			public const int tour_done = 2131558809;
+			
+			// aapt resource value: 0x7f0d019a
+			public const int tab_active = 2131558810;
+			
+			// aapt resource value: 0x7f0d019b
+			public const int tab_scheduled = 2131558811;
+			
+			// aapt resource value: 0x7f0d019c
+			public const int tab_completed = 2131558812;
+			
+			// aapt resource value: 0x7f0d019d
+			public const int permission_required = 2131558813;
+			
+			// aapt resource value: 0x7f0d019e
+			public const int permission_settings = 2131558814;
+			
+			// aapt resource value: 0x7f0d019f
+			public const int turn_on_location = 2131558815;
+			
+			// aapt resource value: 0x7f0d01a0
+			public const int location_off_message = 2131558816;
+
 			static String() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private String() {
+			}
+		}
+		
+		public class Style {
+			
+			// aapt resource value: 0x7f100000
+			public const int AppTheme = 2131755008;
+			
+			// aapt resource value: 0x7f100001
+			public const int HockeyApp_ButtonStyle = 2131755009;
+			
+			// aapt resource value: 0x7f100002
+			public const int HockeyApp_EditTextStyle = 2131755010;
+			
+			// aapt resource value: 0x7f100003
+			public const int HockeyApp_SingleLineInputStyle = 2131755011;
+			
+			static Style() {
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style() {
+			}
+		}
+		
+		public class Xml {
+			
+			// aapt resource value: 0x7f080000
+			public const int sos_widget_provider = 2131230720;
+			
+			static Xml() {
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Xml() {
 			}
 		}
 	}

@@ -203,17 +203,29 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f050013
 			public const int in_from_right_animation = 2131034131;
 			
+			// aapt resource value: 0x7f05001a
+			public const int login_button_fade_in_animation = 2131034138;
+			
+			// aapt resource value: 0x7f05001b
+			public const int login_button_fade_out_animation = 2131034139;
+			
 			// aapt resource value: 0x7f050014
 			public const int out_from_left_animation = 2131034132;
 			
 			// aapt resource value: 0x7f050015
 			public const int out_from_right_animation = 2131034133;
 			
+			// aapt resource value: 0x7f05001c
+			public const int slide_in = 2131034140;
+			
 			// aapt resource value: 0x7f050016
 			public const int slide_in_down = 2131034134;
 			
 			// aapt resource value: 0x7f050017
 			public const int slide_in_up = 2131034135;
+			
+			// aapt resource value: 0x7f05001d
+			public const int slide_out = 2131034141;
 			
 			// aapt resource value: 0x7f050018
 			public const int slide_out_down = 2131034136;
@@ -249,11 +261,206 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f110000
 			public const int min_array = 2131820544;
 			
+			// aapt resource value: 0x7f110001
+			public const int notifications_array = 2131820545;
+			
+			// aapt resource value: 0x7f110002
+			public const int spinner_remind_me = 2131820546;
+			
 			static Array() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Array() {
+			}
+		}
+		
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+		public partial class Attribute {
+			
+			// aapt resource value: 0x7f010194
+			public const int actionBarSize = 2130772372;
+			
+			// aapt resource value: 0x7f010195
+			public const int fontPath = 2130772373;
+			
+			static Attribute() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Attribute() {
+			}
+		}
+		
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+		public partial class Color {
+			
+			// aapt resource value: 0x7f0b0000
+			public const int hockeyapp_background_header = 2131427328;
+			
+			// aapt resource value: 0x7f0b0001
+			public const int hockeyapp_background_light = 2131427329;
+			
+			// aapt resource value: 0x7f0b0002
+			public const int hockeyapp_background_white = 2131427330;
+			
+			// aapt resource value: 0x7f0b0003
+			public const int hockeyapp_button_background = 2131427331;
+			
+			// aapt resource value: 0x7f0b0004
+			public const int hockeyapp_button_background_pressed = 2131427332;
+			
+			// aapt resource value: 0x7f0b0005
+			public const int hockeyapp_button_background_selected = 2131427333;
+			
+			// aapt resource value: 0x7f0b0006
+			public const int hockeyapp_text_black = 2131427334;
+			
+			// aapt resource value: 0x7f0b0007
+			public const int hockeyapp_text_light = 2131427335;
+			
+			// aapt resource value: 0x7f0b0008
+			public const int hockeyapp_text_normal = 2131427336;
+			
+			// aapt resource value: 0x7f0b0009
+			public const int hockeyapp_text_white = 2131427337;
+			
+			// aapt resource value: 0x7f0b000a
+			public const int non_active_green = 2131427338;
+			
+			// aapt resource value: 0x7f0b000b
+			public const int routeColor = 2131427339;
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+		
+		[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
+		public partial class Drawable {
+			
+			// aapt resource value: 0x7f020000
+			public const int btn_square_dark_grey_background = 2130837504;
+			
+			// aapt resource value: 0x7f020001
+			public const int endLocation = 2130837505;
+			
+			// aapt resource value: 0x7f020002
+			public const int fuel_0 = 2130837506;
+			
+			// aapt resource value: 0x7f020003
+			public const int fuel_1 = 2130837507;
+			
+			// aapt resource value: 0x7f020004
+			public const int fuel_2 = 2130837508;
+			
+			// aapt resource value: 0x7f020005
+			public const int fuel_3 = 2130837509;
+			
+			// aapt resource value: 0x7f020006
+			public const int fuel_4 = 2130837510;
+			
+			// aapt resource value: 0x7f020007
+			public const int fuel_disconnected = 2130837511;
+			
+			// aapt resource value: 0x7f020008
+			public const int hockeyapp_btn_background = 2130837512;
+			
+			// aapt resource value: 0x7f020009
+			public const int ic_battery_0 = 2130837513;
+			
+			// aapt resource value: 0x7f02000a
+			public const int ic_battery_100 = 2130837514;
+			
+			// aapt resource value: 0x7f02000b
+			public const int ic_battery_20 = 2130837515;
+			
+			// aapt resource value: 0x7f02000c
+			public const int ic_battery_40 = 2130837516;
+			
+			// aapt resource value: 0x7f02000d
+			public const int ic_battery_60 = 2130837517;
+			
+			// aapt resource value: 0x7f02000e
+			public const int ic_battery_80 = 2130837518;
+			
+			// aapt resource value: 0x7f02000f
+			public const int ic_kid_notification = 2130837519;
+			
+			// aapt resource value: 0x7f020010
+			public const int ic_tracker_add_icon = 2130837520;
+			
+			// aapt resource value: 0x7f020011
+			public const int if_end_marker = 2130837521;
+			
+			// aapt resource value: 0x7f020012
+			public const int if_start_marker = 2130837522;
+			
+			// aapt resource value: 0x7f020013
+			public const int live_location = 2130837523;
+			
+			// aapt resource value: 0x7f020014
+			public const int logo = 2130837524;
+			
+			// aapt resource value: 0x7f020015
+			public const int map_user_pointer = 2130837525;
+			
+			// aapt resource value: 0x7f020016
+			public const int myselfFri = 2130837526;
+			
+			// aapt resource value: 0x7f020017
+			public const int round_corner_button = 2130837527;
+			
+			// aapt resource value: 0x7f020018
+			public const int sellanex_logo = 2130837528;
+			
+			// aapt resource value: 0x7f020019
+			public const int startLocation = 2130837529;
+			
+			// aapt resource value: 0x7f02001a
+			public const int start_trip_new = 2130837530;
+			
+			// aapt resource value: 0x7f02001b
+			public const int stop_trip_new = 2130837531;
+			
+			// aapt resource value: 0x7f02001c
+			public const int user = 2130837532;
+			
+			// aapt resource value: 0x7f02001d
+			public const int user_profile = 2130837533;
+			
+			// aapt resource value: 0x7f02001e
+			public const int userpic_icon = 2130837534;
+			
+			// aapt resource value: 0x7f02001f
+			public const int widget_start_trip = 2130837535;
+			
+			// aapt resource value: 0x7f020020
+			public const int widget_stop_trip = 2130837536;
+			
+			// aapt resource value: 0x7f020021
+			public const int wifi_0 = 2130837537;
+			
+			// aapt resource value: 0x7f020022
+			public const int wifi_1 = 2130837538;
+			
+			// aapt resource value: 0x7f020023
+			public const int wifi_2 = 2130837539;
+			
+			// aapt resource value: 0x7f020024
+			public const int wifi_3 = 2130837540;
+			
+			// aapt resource value: 0x7f020025
+			public const int wifi_4 = 2130837541;
+			
+			static Drawable() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable() {
 			}
 		}
 	}

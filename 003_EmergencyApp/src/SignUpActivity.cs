@@ -63,7 +63,7 @@ namespace EmergencyApp {
             // The Google client is only built when a connection exists at start. When it is
             // offline, mGoogleApiClient stays null, and every later use checks for null before
             // touching it.
-            if (ConnectivityService.IsConnected) {
+            if (PCL.ConnectivityService.IsConnected) {
                 GoogleSignInOptions gso = new GoogleSignInOptions.Builder(GoogleSignInOptions.DefaultSignIn)
                                           .RequestScopes(new Android.Gms.Common.Apis.Scope("https://www.googleapis.com/auth/plus.login"))
                                           .RequestScopes(new Android.Gms.Common.Apis.Scope("https://www.googleapis.com/auth/plus.me"))
@@ -127,7 +127,8 @@ namespace EmergencyApp {
             var handler = new Handler();
 
             handler.PostDelayed(() => {
-                NextStep();
+                if (!IsFinishing)
+                    NextStep();
             }, 3000);
 
             GetCurrentDeviceLocation();
@@ -224,7 +225,7 @@ namespace EmergencyApp {
 
         #region Button Click Events
         private void SignIn() {
-            if (ConnectivityService.IsConnected) {
+            if (PCL.ConnectivityService.IsConnected) {
                 if (mGoogleApiClient != null && mGoogleApiClient.IsConnected) {
                     FadeOutAnimation();
                     // Signing out before showing the picker forces the account chooser to appear
@@ -330,7 +331,7 @@ namespace EmergencyApp {
                     requestModel.DeviceId = DeviceUtil.DeviceId(this);
                 }
 
-                if (ConnectivityService.IsConnected) {
+                if (PCL.ConnectivityService.IsConnected) {
 
                     SignUpUserApi(requestModel);
                 }
@@ -364,7 +365,7 @@ namespace EmergencyApp {
                           SharedPrefsUtils.SetSessionKey(this, (string)jObj["token"]);
                           SharedPrefsUtils.SetIsUserLoggedIn(mContext, true);
 
-                          if (ConnectivityService.IsConnected) {
+                          if (PCL.ConnectivityService.IsConnected) {
                               // The terms page download is started without being awaited. Its
                               // result is not used here.
                               DownloadHtmlContent("https://terms.example/apptnc");
@@ -389,7 +390,7 @@ namespace EmergencyApp {
 
         async void GetUserDetails(string userId) {
 
-            if (ConnectivityService.IsConnected) {
+            if (PCL.ConnectivityService.IsConnected) {
 
                 await RestService.Instance.GetUserProfileApi(userId, new System.Threading.CancellationTokenSource().Token, async (string successResponse) => {
 
@@ -420,7 +421,7 @@ namespace EmergencyApp {
                     else if (emergencyContacts.Count() <= 0) {
                         UIUtils.SwitchToActivity(this, typeof(OtpActivity), null);
                     }
-                    else if (ConnectivityService.IsConnected) {
+                    else if (PCL.ConnectivityService.IsConnected) {
                         GetEmergencyContactsAPI();
                     }
                     else {
@@ -476,7 +477,7 @@ namespace EmergencyApp {
                 JArray emergencyContacts = JObj["contactNos"] as JArray;
 
                 //If T&C accepted is false, then service call even though we have local data is because we have to actually check T&C is accepted or not
-                if (ConnectivityService.IsConnected && !SharedPrefsUtils.IsTermsConditionsAccepted(this)) {
+                if (PCL.ConnectivityService.IsConnected && !SharedPrefsUtils.IsTermsConditionsAccepted(this)) {
                     ShowProgressDialog();
                     GetUserDetails(SharedPrefsUtils.GetUserId(this));
                 }
@@ -485,7 +486,7 @@ namespace EmergencyApp {
                     UIUtils.SwitchToActivity(this, typeof(OtpActivity), null);
 
                 }
-                else if (ConnectivityService.IsConnected) {
+                else if (PCL.ConnectivityService.IsConnected) {
                     ShowProgressDialog();
                     GetEmergencyContactsAPI();
                 }
@@ -494,7 +495,7 @@ namespace EmergencyApp {
                 }
             }
             else {
-                if (ConnectivityService.IsConnected) {
+                if (PCL.ConnectivityService.IsConnected) {
 
                     if (mGoogleApiClient != null && mGoogleApiClient.IsConnected) {
                         FadeInAnimation();
@@ -519,7 +520,7 @@ namespace EmergencyApp {
         async Task AssociateAndNavigate() {
 
             if (!string.IsNullOrEmpty(linkId)) {
-                if (ConnectivityService.IsConnected) {
+                if (PCL.ConnectivityService.IsConnected) {
 
                     ShowProgressDialog();
                     await RestService.Instance.GetTripIdFromLinkIdApi(linkId, new System.Threading.CancellationTokenSource().Token, (string success) => {
@@ -556,7 +557,7 @@ namespace EmergencyApp {
 
         #region Web Service Calls
         public async void GetEmergencyContactsAPI() {
-            if (ConnectivityService.IsConnected) {
+            if (PCL.ConnectivityService.IsConnected) {
                 SharedPrefsUtils.GetUserId(this);
 
                 await RestService.Instance.GetEmergencyContactsApi(SharedPrefsUtils.GetUserId(this), new System.Threading.CancellationTokenSource().Token, delegate (ErrorModel errorModel) {

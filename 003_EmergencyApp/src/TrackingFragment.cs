@@ -59,7 +59,7 @@ namespace EmergencyApp
 	/// Home screen: map with the user's position or the active trip's route, trip start/stop, SOS,
 	/// plan and track shortcuts, and the paired-vehicle connection icon.
 	/// </summary>
-	public class TrackingFragment : AbstractFragment, AddTrackerListAdapter.ICallbackInterface
+	public class TrackingFragment : AbstractFragment, ChangeNumberAdapter.ICallbackInterface
 	{
 		private ImageView btnSOS;
 		private ImageButton btnTrip;
@@ -73,7 +73,7 @@ namespace EmergencyApp
 
 		private MapView map;
 		private List<TrackerContactInfo> trackersForTrip;
-		private AddTrackerListAdapter addTrackerAdapter;
+		private ChangeNumberAdapter addTrackerAdapter;
 		private TrackerContactInfo addNewContact;
 		private PolilineDisplayUtilPeltaVo polyUtil;
 
@@ -346,7 +346,7 @@ namespace EmergencyApp
 
 				recyclerViewAddTracker.SetLayoutManager (new EmergencyLinearLayoutManager (Activity));
 				recyclerViewAddTracker.AddItemDecoration (new DividerItemDecoration (Activity, LinearLayoutManager.Vertical));
-				addTrackerAdapter = new AddTrackerListAdapter (Activity, this, trackersForTrip);
+				addTrackerAdapter = new ChangeNumberAdapter (Activity, this, trackersForTrip);
 				recyclerViewAddTracker.SetAdapter (addTrackerAdapter);
 				AlertDialog alertDialog = dialogBuilder.Create ();
 				alertDialog.Show ();

@@ -120,7 +120,7 @@ namespace EmergencyApp
             {
                 if (cbAccept.Checked)
                 {
-                    if (ConnectivityService.IsConnected)
+                    if (PCL.ConnectivityService.IsConnected)
                     {
                         UpdateUserProfileAPI();
                     }
@@ -179,7 +179,7 @@ namespace EmergencyApp
                 // PageLoadedCallBack.
                 case 4:
                     txtTitle.SetText(Resource.String.app_tnc_caption);
-                    if (ConnectivityService.IsConnected)
+                    if (PCL.ConnectivityService.IsConnected)
                     {
                         webView.LoadUrl("https://apptnc.example/apptnc");
                         // The page is shown and also fetched through RestService, which may be
@@ -329,7 +329,7 @@ namespace EmergencyApp
             CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
             // Online, local data is cleared only when the server confirms and stays on error;
             // offline, it is cleared without telling the server.
-            if (ConnectivityService.IsConnected)
+            if (PCL.ConnectivityService.IsConnected)
             {
                 await RestService.Instance.LogoutApi(SharedPrefsUtils.GetUserId(this),
                               cancellationTokenSource.Token, successData =>

@@ -12,6 +12,7 @@ using Android.Media;
 using Android.OS;
 using Android.Support.V4.App;
 using EmergencyAssist.Droid;
+using Location = Android.Locations.Location;
 
 namespace EmergencyApp.LocationTracking
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using Android.Content;
 using Android.Locations;
 using EmergencyApp.PCL;
+using Location = Android.Locations.Location;
 
 namespace EmergencyApp.LocationTracking
 {

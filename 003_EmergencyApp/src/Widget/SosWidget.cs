@@ -45,7 +45,7 @@ namespace EmergencyApp.Widget
 
         void InitiliseWidget(Context context, RemoteViews widgetView)
         {
-            TripInstance currentTrip = SharedPrefsUtils.GetActiveTripInstance(context);
+            TripInstanceModel currentTrip = SharedPrefsUtils.GetActiveTripInstance(context);
 
             if (currentTrip == null)
             {

@@ -470,5 +470,24 @@ public partial class AsyncHttpClient : global::Java.Lang.Object {
 			cb_getConnectTimeout = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, int>) n_GetConnectTimeout);
 		return cb_getConnectTimeout;
 	}
+
+	static int n_GetConnectTimeout (IntPtr jnienv, IntPtr native__this)
+	{
+		global::Com.Loopj.Android.Http.AsyncHttpClient __this = global::Java.Lang.Object.GetObject<global::Com.Loopj.Android.Http.AsyncHttpClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+		return __this.ConnectTimeout;
+	}
+#pragma warning restore 0169
+
+	public virtual unsafe int ConnectTimeout {
+		[Register ("getConnectTimeout", "()I", "GetGetConnectTimeoutHandler")]
+		get {
+			if (id_getConnectTimeout == IntPtr.Zero)
+				id_getConnectTimeout = JNIEnv.GetMethodID (class_ref, "getConnectTimeout", "()I");
+			if (GetType () == ThresholdType)
+				return JNIEnv.CallIntMethod  (Handle, id_getConnectTimeout);
+			else
+				return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConnectTimeout", "()I"));
+		}
+	}
 }
 }

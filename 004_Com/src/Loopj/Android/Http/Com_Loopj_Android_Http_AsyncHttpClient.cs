@@ -4,7 +4,6 @@ using Android.Runtime;
 
 namespace Com.Loopj.Android.Http {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.loopj.android.http']/class[@name='AsyncHttpClient']"
-	[global::Android.Runtime.Register ("com/loopj/android/http/AsyncHttpClient", DoNotGenerateAcw=true)]
 	public partial class AsyncHttpClient : global::Java.Lang.Object {
 
 
@@ -352,6 +351,42 @@ namespace Com.Loopj.Android.Http {
 				cb_sendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>) n_SendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context_);
 			return cb_sendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context_;
 		}
+
+		static IntPtr n_SendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3, IntPtr native_p4, IntPtr native_p5)
+		{
+			global::Com.Loopj.Android.Http.AsyncHttpClient __this = global::Java.Lang.Object.GetObject<global::Com.Loopj.Android.Http.AsyncHttpClient> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Org.Apache.Http.Impl.Client.DefaultHttpClient p0 = global::Java.Lang.Object.GetObject<global::Org.Apache.Http.Impl.Client.DefaultHttpClient> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Org.Apache.Http.Protocol.IHttpContext p1 = global::Java.Lang.Object.GetObject<global::Org.Apache.Http.Protocol.IHttpContext> (native_p1, JniHandleOwnership.DoNotTransfer);
+			global::Org.Apache.Http.Client.Methods.IHttpUriRequest p2 = global::Java.Lang.Object.GetObject<global::Org.Apache.Http.Client.Methods.IHttpUriRequest> (native_p2, JniHandleOwnership.DoNotTransfer);
+			string p3 = JNIEnv.GetString (native_p3, JniHandleOwnership.DoNotTransfer);
+			global::Com.Loopj.Android.Http.IResponseHandlerInterface p4 = global::Java.Lang.Object.GetObject<global::Com.Loopj.Android.Http.IResponseHandlerInterface> (native_p4, JniHandleOwnership.DoNotTransfer);
+			global::Android.Content.Context p5 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p5, JniHandleOwnership.DoNotTransfer);
+			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SendRequest (p0, p1, p2, p3, p4, p5));
+			return __ret;
+		}
 #pragma warning restore 0169
+
+		[Register ("sendRequest", "(Lorg/apache/http/impl/client/DefaultHttpClient;Lorg/apache/http/protocol/HttpContext;Lorg/apache/http/client/methods/HttpUriRequest;Ljava/lang/String;Lcom/loopj/android/http/ResponseHandlerInterface;Landroid/content/Context;)Lcom/loopj/android/http/RequestHandle;", "GetSendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context__Handler")]
+		protected virtual unsafe global::Com.Loopj.Android.Http.RequestHandle SendRequest (global::Org.Apache.Http.Impl.Client.DefaultHttpClient p0, global::Org.Apache.Http.Protocol.IHttpContext p1, global::Org.Apache.Http.Client.Methods.IHttpUriRequest p2, string p3, global::Com.Loopj.Android.Http.IResponseHandlerInterface p4, global::Android.Content.Context p5)
+		{
+			if (id_sendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context_ == IntPtr.Zero)
+				id_sendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "sendRequest", "(Lorg/apache/http/impl/client/DefaultHttpClient;Lorg/apache/http/protocol/HttpContext;Lorg/apache/http/client/methods/HttpUriRequest;Ljava/lang/String;Lcom/loopj/android/http/ResponseHandlerInterface;Landroid/content/Context;)Lcom/loopj/android/http/RequestHandle;");
+			IntPtr native_p3 = JNIEnv.NewString (p3);
+			try {
+				JValue* __args = stackalloc JValue [6];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (native_p3);
+				__args [4] = new JValue (p4);
+				__args [5] = new JValue (p5);
+				if (GetType () == ThresholdType)
+					return Java.Lang.Object.GetObject<global::Com.Loopj.Android.Http.RequestHandle> (JNIEnv.CallObjectMethod  (Handle, id_sendRequest_Lorg_apache_http_impl_client_DefaultHttpClient_Lorg_apache_http_protocol_HttpContext_Lorg_apache_http_client_methods_HttpUriRequest_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return Java.Lang.Object.GetObject<global::Com.Loopj.Android.Http.RequestHandle> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendRequest", "(Lorg/apache/http/impl/client/DefaultHttpClient;Lorg/apache/http/protocol/HttpContext;Lorg/apache/http/client/methods/HttpUriRequest;Ljava/lang/String;Lcom/loopj/android/http/ResponseHandlerInterface;Landroid/content/Context;)Lcom/loopj/android/http/RequestHandle;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p3);
+			}
+		}
 	}
 }

@@ -5,7 +5,6 @@ using Android.Runtime;
 
 namespace Com.Loopj.Android.Http {
 	
-	[global::Android.Runtime.Register ("com/loopj/android/http/AsyncHttpClient", DoNotGenerateAcw=true)]
 	public partial class AsyncHttpClient : global::Java.Lang.Object {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.loopj.android.http']/class[@name='AsyncHttpClient']/method[@name='post' and count(parameter)=6 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='org.apache.http.Header[]'] and parameter[4][@type='com.loopj.android.http.RequestParams'] and parameter[5][@type='java.lang.String'] and parameter[6][@type='com.loopj.android.http.ResponseHandlerInterface']]"
 		[global::Android.Runtime.RegisterAttribute ("post", "(Landroid/content/Context;Ljava/lang/String;[Lorg/apache/http/Header;Lcom/loopj/android/http/RequestParams;Ljava/lang/String;Lcom/loopj/android/http/ResponseHandlerInterface;)Lcom/loopj/android/http/RequestHandle;", "GetPost_Landroid_content_Context_Ljava_lang_String_arrayLorg_apache_http_Header_Lcom_loopj_android_http_RequestParams_Ljava_lang_String_Lcom_loopj_android_http_ResponseHandlerInterface_Handler")]
