@@ -50,5 +50,24 @@ namespace EmergencyApp.Tests
             s.VerifyNumber(number);
             s.WaitFor("== LandingActivityNew");
         }
+    
+        /// <summary>
+        /// A new user with the phone contacts Ravi (+919800000001) and Meera (09800000002) saved as
+        /// emergency contacts, on the home screen.
+        /// </summary>
+        public static void OnboardWithContacts(this DeviceSession s, string name = "Ana Lopez", string email = "ana@example.com", string number = "9800000009")
+        {
+            s.Do("contact Ravi +919800000001");
+            s.Do("contact Meera 09800000002");
+            s.Onboard(name, email, number);
+            s.Do("tap btn_add");
+            s.WaitFor("== ContactsActivity");
+            s.Do("item lstMyContacts 1");
+            s.Do("item lstMyContacts 2");
+            s.Do("tap addcontacts");
+            s.WaitFor("btn_remove");
+            s.Do("tap btnStartTracking");
+            s.WaitFor("[btnTrip]");
+        }
     }
 }
