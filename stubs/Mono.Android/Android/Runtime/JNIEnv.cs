@@ -170,31 +170,63 @@ namespace Android.Runtime
         public static void SetStaticField(IntPtr klass, IntPtr field, bool value) { }
         public static void SetStaticField(IntPtr klass, IntPtr field, IntPtr value) { }
 
-        // Calls on a Java-side object: nothing runs behind them, so each answers its type's default value.
-        public static void CallVoidMethod(IntPtr o, IntPtr m, params JValue[] a) { }
-        public static void CallVoidMethod(IntPtr o, IntPtr m, JValue* a) { }
-        public static IntPtr CallObjectMethod(IntPtr o, IntPtr m, params JValue[] a) => IntPtr.Zero;
-        public static IntPtr CallObjectMethod(IntPtr o, IntPtr m, JValue* a) => IntPtr.Zero;
-        public static bool CallBooleanMethod(IntPtr o, IntPtr m, params JValue[] a) => false;
-        public static bool CallBooleanMethod(IntPtr o, IntPtr m, JValue* a) => false;
-        public static int CallIntMethod(IntPtr o, IntPtr m, params JValue[] a) => 0;
-        public static int CallIntMethod(IntPtr o, IntPtr m, JValue* a) => 0;
-        public static long CallLongMethod(IntPtr o, IntPtr m, params JValue[] a) => 0;
-        public static long CallLongMethod(IntPtr o, IntPtr m, JValue* a) => 0;
-        public static float CallFloatMethod(IntPtr o, IntPtr m, params JValue[] a) => 0;
-        public static float CallFloatMethod(IntPtr o, IntPtr m, JValue* a) => 0;
-        public static void CallNonvirtualVoidMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { }
-        public static void CallNonvirtualVoidMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) { }
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => IntPtr.Zero;
-        public static IntPtr CallNonvirtualObjectMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => IntPtr.Zero;
-        public static bool CallNonvirtualBooleanMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => false;
-        public static bool CallNonvirtualBooleanMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => false;
-        public static int CallNonvirtualIntMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => 0;
-        public static int CallNonvirtualIntMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => 0;
-        public static long CallNonvirtualLongMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => 0;
-        public static long CallNonvirtualLongMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => 0;
-        public static float CallNonvirtualFloatMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => 0;
-        public static float CallNonvirtualFloatMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => 0;
+        // Calls on a Java-side object: no Java code runs behind them. A Java object keeps what its setters were given
+        // (setX(v) then getX() / isX() answers v), as a plain bean would; every other call answers its type's default.
+        static readonly Dictionary<(IntPtr, string), long> properties = new Dictionary<(IntPtr, string), long>();
+
+        static string MethodName(IntPtr m)
+        {
+            var key = Value(m) as string ?? "";
+            int dot = key.IndexOf('.'), paren = key.IndexOf('(');
+            return dot < 0 || paren < dot ? "" : key.Substring(dot + 1, paren - dot - 1);
+        }
+
+        static void Call(IntPtr o, IntPtr m, JValue* a)
+        {
+            var name = MethodName(m);
+            if (name.Length > 3 && name.StartsWith("set") && a != null)
+                lock (gate)
+                    properties[(o, name.Substring(3))] = a[0].Raw;
+        }
+
+        static long Get(IntPtr o, IntPtr m)
+        {
+            var name = MethodName(m);
+            var property = name.StartsWith("get") ? name.Substring(3) : name.StartsWith("is") ? name.Substring(2) : null;
+            lock (gate)
+                return property != null && properties.TryGetValue((o, property), out var v) ? v : 0;
+        }
+
+        static void Call(IntPtr o, IntPtr m, JValue[] a)
+        {
+            fixed (JValue* p = a)
+                Call(o, m, a == null || a.Length != 1 ? null : p);
+        }
+
+        public static void CallVoidMethod(IntPtr o, IntPtr m, params JValue[] a) => Call(o, m, a);
+        public static void CallVoidMethod(IntPtr o, IntPtr m, JValue* a) => Call(o, m, a);
+        public static IntPtr CallObjectMethod(IntPtr o, IntPtr m, params JValue[] a) => new IntPtr(Get(o, m));
+        public static IntPtr CallObjectMethod(IntPtr o, IntPtr m, JValue* a) => new IntPtr(Get(o, m));
+        public static bool CallBooleanMethod(IntPtr o, IntPtr m, params JValue[] a) => Get(o, m) != 0;
+        public static bool CallBooleanMethod(IntPtr o, IntPtr m, JValue* a) => Get(o, m) != 0;
+        public static int CallIntMethod(IntPtr o, IntPtr m, params JValue[] a) => (int)Get(o, m);
+        public static int CallIntMethod(IntPtr o, IntPtr m, JValue* a) => (int)Get(o, m);
+        public static long CallLongMethod(IntPtr o, IntPtr m, params JValue[] a) => Get(o, m);
+        public static long CallLongMethod(IntPtr o, IntPtr m, JValue* a) => Get(o, m);
+        public static float CallFloatMethod(IntPtr o, IntPtr m, params JValue[] a) => BitConverter.Int32BitsToSingle((int)Get(o, m));
+        public static float CallFloatMethod(IntPtr o, IntPtr m, JValue* a) => BitConverter.Int32BitsToSingle((int)Get(o, m));
+        public static void CallNonvirtualVoidMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => Call(o, m, a);
+        public static void CallNonvirtualVoidMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => Call(o, m, a);
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => new IntPtr(Get(o, m));
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => new IntPtr(Get(o, m));
+        public static bool CallNonvirtualBooleanMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => Get(o, m) != 0;
+        public static bool CallNonvirtualBooleanMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => Get(o, m) != 0;
+        public static int CallNonvirtualIntMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => (int)Get(o, m);
+        public static int CallNonvirtualIntMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => (int)Get(o, m);
+        public static long CallNonvirtualLongMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => Get(o, m);
+        public static long CallNonvirtualLongMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => Get(o, m);
+        public static float CallNonvirtualFloatMethod(IntPtr o, IntPtr c, IntPtr m, params JValue[] a) => BitConverter.Int32BitsToSingle((int)Get(o, m));
+        public static float CallNonvirtualFloatMethod(IntPtr o, IntPtr c, IntPtr m, JValue* a) => BitConverter.Int32BitsToSingle((int)Get(o, m));
         public static void CallStaticVoidMethod(IntPtr c, IntPtr m, params JValue[] a) { }
         public static void CallStaticVoidMethod(IntPtr c, IntPtr m, JValue* a) { }
         public static IntPtr CallStaticObjectMethod(IntPtr c, IntPtr m, params JValue[] a) => OwnInstance(c, m);

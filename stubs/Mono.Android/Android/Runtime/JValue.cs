@@ -6,6 +6,7 @@ namespace Android.Runtime
     public struct JValue
     {
         readonly long value;
+        internal long Raw => value;
         public JValue(int value) { this.value = value; }
         public JValue(long value) { this.value = value; }
         public JValue(float value) { this.value = BitConverter.SingleToInt32Bits(value); }
