@@ -568,6 +568,10 @@ namespace EmergencyApp {
                     Logger.DebugLog("AddTrackerActivity" + errorModel.Message);
                 });
 
+                // An expired session has wiped the local data and restarted this screen.
+                if (!SharedPrefsUtils.IsUserLoggedIn(this))
+                    return;
+
                 // The branch is chosen by contacts in the local database after the sync, not by
                 // the sync's result. With no stored contacts, the landing screen opens in
                 // save-contacts mode.

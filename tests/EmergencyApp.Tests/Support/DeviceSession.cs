@@ -28,8 +28,12 @@ namespace EmergencyApp.Tests
                 Boot();
         }
 
+        /// <summary>Starts the app as a new process would: the database connection the last run kept is closed.</summary>
         public void Boot()
         {
+            var database = typeof(PCL.DatabaseManager).GetField("database", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            PCL.DatabaseManager.GetDBConnection()?.Close();
+            database.SetValue(null, null);
             Phone.Boot(DataDir, typeof(SignUpActivity).Assembly);
             Assert.Empty(Phone.Crashes);
         }
