@@ -190,9 +190,8 @@ namespace EmergencyApp
             trackerAdapter = new TrackerAdapter(Activity, this, trackers, true);
             recyclerView.SetAdapter(trackerAdapter);
 
-            // "Save Contacts" loads nothing here, so its grid starts with only what is already in
-            // the list.
-            if (action.Equals("Create Trip"))
+            // Saving contacts and creating a trip both start from the stored emergency contacts.
+            if (action.Equals("Create Trip") || action.Equals("Save Contacts"))
             {
                 PopulateUIForCreateTripTrackers();
             }

@@ -54,6 +54,8 @@ namespace EmergencyApp
             SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, new TrackingFragment()).Commit();
 
             RefreshUserProfile();
+            if (PCL.ConnectivityService.IsConnected)
+                GetHelplineList();
             HandleStartExtras(Intent);
         }
 

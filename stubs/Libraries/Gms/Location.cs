@@ -26,8 +26,9 @@ namespace Android.Gms.Location
             subscribed[listener] = deliver;
             DeviceHost.Phone.LocationChanged += deliver;
             var last = ((Android.Locations.LocationManager)Application.Context.GetSystemService(Android.Content.Context.LocationService)).GetLastKnownLocation("gps");
+            // The first fix takes the provider a moment (a second of device time).
             if (last != null)
-                new Handler().Post(() => { if (subscribed.ContainsKey(listener)) listener.OnLocationChanged(last); });
+                new Handler().PostDelayed(() => { if (subscribed.ContainsKey(listener)) listener.OnLocationChanged(last); }, 1000);
             return new PendingResult();
         }
 

@@ -166,7 +166,16 @@ namespace DeviceHost
         /// <summary>Moves the device clock ahead: delayed messages and alarms that fall due run.</summary>
         public static void AdvanceTime(long millis)
         {
-            Main.Advance(millis);
+            long target = Main.Now + millis;
+            WaitIdle();
+            // The clock steps from one due message to the next, so work that each message posts in
+            // turn (a countdown) runs on time.
+            while (Main.NextDue is long due && due <= target)
+            {
+                Main.Advance(Math.Max(0, due - Main.Now));
+                WaitIdle();
+            }
+            Main.Advance(Math.Max(0, target - Main.Now));
             WaitIdle();
         }
 

@@ -67,6 +67,17 @@ namespace EmergencyApp.Tests
             return screen;
         }
 
+        /// <summary>Waits until the condition holds (the app may be waiting for the network or a timer).</summary>
+        public void WaitUntil(Func<bool> condition, string what, int timeoutMillis = 10000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(timeoutMillis);
+            while (!condition())
+            {
+                Assert.True(DateTime.UtcNow < end, "Waited for " + what + "; the screen shows:\n" + Screen);
+                Thread.Sleep(50);
+            }
+        }
+
         /// <summary>The printed log since boot, for what the device printed besides the screen.</summary>
         public string Log => string.Join("\n", Phone.Log);
 

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 
 namespace Android.OS
@@ -15,6 +16,7 @@ namespace Android.OS
             public long Seq;
             public Action Callback;
             public object Token;
+            public object Owner;
         }
 
         static Looper mainLooper;
@@ -55,19 +57,24 @@ namespace Android.OS
             return looper;
         }
 
-        internal void Post(Action callback, long delayMillis = 0, object token = null)
+        internal void Post(Action callback, long delayMillis = 0, object token = null, object owner = null)
         {
             lock (gate)
             {
-                queue.Add(new Message { Due = clock.ElapsedMilliseconds + offset + Math.Max(0, delayMillis), Seq = ++seq, Callback = callback, Token = token ?? callback });
+                queue.Add(new Message { Due = clock.ElapsedMilliseconds + offset + Math.Max(0, delayMillis), Seq = ++seq, Callback = callback, Token = token ?? callback, Owner = owner });
                 Monitor.PulseAll(gate);
             }
         }
 
-        internal void Remove(object token)
+        internal void Remove(object token) => Remove(m => Equals(m.Token, token));
+
+        /// <summary>Removes the messages a handler posted: those with this token, or all when the token is null.</summary>
+        internal void Remove(object owner, object token) => Remove(m => m.Owner == owner && (token == null || Equals(m.Token, token)));
+
+        void Remove(Predicate<Message> match)
         {
             lock (gate)
-                queue.RemoveAll(m => Equals(m.Token, token));
+                queue.RemoveAll(match);
         }
 
         internal void Advance(long millis)
@@ -76,6 +83,16 @@ namespace Android.OS
             {
                 offset += millis;
                 Monitor.PulseAll(gate);
+            }
+        }
+
+        /// <summary>When the earliest waiting message falls due (device clock), or null when none waits.</summary>
+        internal long? NextDue
+        {
+            get
+            {
+                lock (gate)
+                    return queue.Count == 0 ? null : queue.Min(m => m.Due);
             }
         }
 
@@ -166,24 +183,24 @@ namespace Android.OS
 
         public bool Post(Action action)
         {
-            looper.Post(action);
+            looper.Post(action, 0, null, this);
             return true;
         }
 
         public bool PostDelayed(Action action, long delayMillis)
         {
-            looper.Post(action, delayMillis);
+            looper.Post(action, delayMillis, null, this);
             return true;
         }
 
         public void RemoveCallbacks(Action action)
         {
-            looper.Remove(action);
+            looper.Remove(this, action);
         }
 
         public void RemoveCallbacksAndMessages(Java.Lang.Object token)
         {
-            looper.Remove(token);
+            looper.Remove(this, token);
         }
     }
 }
