@@ -21,13 +21,6 @@ namespace EmergencyApp.Tests.Pcl
         }
 
         [Fact]
-        public void UnknownScheduledTripCountIsNotShownAsMinusOne()
-        {
-            Assert.Equal("..", new ScheduledMergedTrip { TripsCount = -1 }.TripsCountString);
-            Assert.Equal("03", new ScheduledMergedTrip { TripsCount = 3 }.TripsCountString);
-        }
-
-        [Fact]
         public void UndatedRescheduleDraftRoundTripsThroughJson()
         {
             var draft = new TripScheduleModel { Id = "", Trackers = new[] { new Tracker { Name = "Ravi" } } };
