@@ -103,6 +103,7 @@ namespace EmergencyApp
 
             //log crash reports and restart connect next access service in case it stops.
             LogCrashReportAndRestartConnectNectAccessService();
+            StartService(new Intent(this, typeof(ConnectNextAccessService)));
         }
 
         //Initialize for font registration

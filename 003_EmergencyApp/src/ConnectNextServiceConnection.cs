@@ -1,3 +1,4 @@
+using System;
 using Android.Content;
 using Android.OS;
 using Com.Renrenia.Connectnextapp.Aidl;
@@ -6,13 +7,15 @@ namespace EmergencyApp
 {
     /// <summary>
     /// The binding to the vehicle (ConnectNext) service; getConnectNext() is null while it is not
-    /// bound.
+    /// bound. onServiceChanged hears each new binding, and null when the service is lost.
     /// </summary>
     public class ConnectNextServiceConnection : Java.Lang.Object, IServiceConnection
     {
         static ConnectNextServiceConnection instance;
 
         IConnectNext connectNext;
+
+        public Action<IConnectNext> onServiceChanged;
 
         public static ConnectNextServiceConnection getInstance()
         {
@@ -32,11 +35,13 @@ namespace EmergencyApp
         public void OnServiceConnected(ComponentName name, IBinder service)
         {
             connectNext = IConnectNextStub.AsInterface(service);
+            onServiceChanged?.Invoke(connectNext);
         }
 
         public void OnServiceDisconnected(ComponentName name)
         {
             connectNext = null;
+            onServiceChanged?.Invoke(null);
         }
     }
 }

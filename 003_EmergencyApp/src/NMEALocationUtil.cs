@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Android.Locations;
 using Java.Text;
 using Java.Util;
@@ -16,8 +17,8 @@ namespace EmergencyApp
             double latitude = 0;
             try
             {
-                latitude = Convert.ToDouble(latString.Substring(2)) / 60.0;
-                latitude += Convert.ToDouble(latString.Substring(0, 2));
+                latitude = Convert.ToDouble(latString.Substring(2), CultureInfo.InvariantCulture) / 60.0;
+                latitude += Convert.ToDouble(latString.Substring(0, 2), CultureInfo.InvariantCulture);
                 if (hemisphere.Contains("S"))
                 {
                     latitude *= -1;
@@ -40,8 +41,8 @@ namespace EmergencyApp
 
             try
             {
-                double longitude = Convert.ToDouble(longString.Substring(3)) / 60.0;
-                longitude += Convert.ToDouble(longString.Substring(0, 3));
+                double longitude = Convert.ToDouble(longString.Substring(3), CultureInfo.InvariantCulture) / 60.0;
+                longitude += Convert.ToDouble(longString.Substring(0, 3), CultureInfo.InvariantCulture);
                 if (hemisphere.Contains("W"))
                 {
                     longitude *= -1;
@@ -64,7 +65,7 @@ namespace EmergencyApp
             {
                 string[] parts = rawGpsData.Split(',');
 
-                SimpleDateFormat outputDateFormat = new SimpleDateFormat("ddMMyyhhmmss.ss");
+                SimpleDateFormat outputDateFormat = new SimpleDateFormat("ddMMyyHHmmss");
                 outputDateFormat.TimeZone = Java.Util.TimeZone.GetTimeZone("UTC");
                 // Date and time are joined into one string to parse as a single UTC instant.
                 var time = outputDateFormat.Parse(parts[9] + parts[1]);
@@ -72,7 +73,7 @@ namespace EmergencyApp
                 location.Time = time.Time;
                 location.Latitude = ParseLatitude(parts[3], parts[4]);
                 location.Longitude = ParseLongitude(parts[5], parts[6]);
-                location.Speed = (float)Convert.ToDouble(parts[7]);
+                location.Speed = (float)(Convert.ToDouble(parts[7], CultureInfo.InvariantCulture) * 1852 / 3600);
                 location.Accuracy = -1;
             }
             catch
@@ -92,7 +93,7 @@ namespace EmergencyApp
             string[] parts = rawGpsData.Split(',');
             Location location = new Location("gps");
 
-            if (parts.Length < 6)
+            if (parts.Length < 6 || parts[2] == "")
             {
                 return null;
             }

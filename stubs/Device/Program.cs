@@ -20,6 +20,7 @@ namespace Device
             }
             Phone.Out = Console.Out;
             Phone.Print("Device: data folder " + Path.GetFullPath(data) + ", network " + Xamarin.Android.Net.AndroidClientHandler.Network);
+            VehicleService.Install();
             Phone.Boot(data, typeof(EmergencyApp.SignUpActivity).Assembly);
             Phone.Execute("screen");
             string line;

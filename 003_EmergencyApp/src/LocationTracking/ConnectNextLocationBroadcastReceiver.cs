@@ -10,6 +10,7 @@ namespace EmergencyApp.LocationTracking
     /// </summary>
     public class ConnectNextLocationBroadcastReceiver : BroadcastReceiver
     {
+        public const string LocationBroadcastAction = "com.renrenia.location.connectnext.location.broadcast";
         public const string LocationExtra = "location";
 
         readonly Action<Location> onLocation;

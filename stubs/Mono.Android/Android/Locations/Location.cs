@@ -8,7 +8,7 @@ using Android.Runtime;
 namespace Android.Locations
 {
     [Register("android/location/Location", DoNotGenerateAcw = true)]
-    public partial class Location : Java.Lang.Object
+    public partial class Location : Java.Lang.Object, IParcelable
     {
         public Location(string provider) { Provider = provider; }
         public Location(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
