@@ -438,10 +438,11 @@ namespace EmergencyApp
                 Android.Graphics.Bitmap bitmap = Android.Graphics.BitmapFactory.DecodeByteArray(profileByteArray, 0, profileByteArray.Length);
                 // The upload only sets imageUrl. The profile JSON takes the new URL only when Save
                 // is pressed.
-                imageUrl = await RestService.Instance.UploadProfileImageApi(userId, profileByteArray);
+                var url = await RestService.Instance.UploadProfileImageApi(userId, profileByteArray);
                 
-                if (imageUrl != null)
+                if (url != null)
                 {
+                    imageUrl = url;
                     imgProfile.SetImageBitmap(bitmap);
                 }
                 else

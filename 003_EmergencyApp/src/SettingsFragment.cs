@@ -240,7 +240,7 @@ namespace EmergencyApp
             else
             {
                 // This overload takes a title in addition to message and buttons.
-                Alert.Show(Activity, GetString(Resource.String.delete_account_warning_message), GetString(Resource.String.title_delete_account), GetString(Resource.String.ok),
+                Alert.Show(Activity, GetString(Resource.String.title_delete_account), GetString(Resource.String.delete_account_warning_message), GetString(Resource.String.ok),
                 () =>
                 {
                     DeleteAccountApiCall();

@@ -28,7 +28,7 @@ namespace EmergencyApp
             view.FindViewById<TextView>(Resource.Id.txtTitle).SetText(faq ? Resource.String.faqs_caption : Resource.String.app_tnc_caption);
             var webView = view.FindViewById<WebView>(Resource.Id.vWebView);
             webView.SetWebViewClient(new MyWebViewClient(null));
-            webView.LoadUrl(faq ? AppConstants.FaqUrl : AppConstants.TermsConditionUrl);
+            webView.LoadUrl(faq ? PCL.ApiConstants.FaqUrl : AppConstants.TermsConditionUrl);
             return view;
         }
     }
