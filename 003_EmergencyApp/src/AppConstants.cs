@@ -15,7 +15,7 @@ namespace EmergencyApp
 		/// The "api/" segment is stripped from the API base URL so the FAQ page is served from the
 		/// site root.
 		/// </summary>
-		public static string FaqUrl = PCL.ApiConstants.BaseUrl.Replace("api/", "") + "/home/faq";
+		public static string FaqUrl = PCL.ApiConstants.BaseUrl.Replace("api/", "") + "home/faq";
 
 		/// <summary>
 		/// Colours are packed as ARGB ints; 0x66 in the top byte gives about 40% opacity (0x66 =
