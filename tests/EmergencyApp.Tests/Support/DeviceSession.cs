@@ -28,8 +28,12 @@ namespace EmergencyApp.Tests
                 Boot();
         }
 
+        /// <summary>Starts the app as a new process would: the database connection the last run kept is closed.</summary>
         public void Boot()
         {
+            var database = typeof(PCL.DatabaseManager).GetField("database", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            PCL.DatabaseManager.GetDBConnection()?.Close();
+            database.SetValue(null, null);
             Phone.Boot(DataDir, typeof(SignUpActivity).Assembly);
             Assert.Empty(Phone.Crashes);
         }
@@ -61,6 +65,17 @@ namespace EmergencyApp.Tests
                 Phone.WaitIdle(1000);
             }
             return screen;
+        }
+
+        /// <summary>Waits until the condition holds (the app may be waiting for the network or a timer).</summary>
+        public void WaitUntil(Func<bool> condition, string what, int timeoutMillis = 10000)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(timeoutMillis);
+            while (!condition())
+            {
+                Assert.True(DateTime.UtcNow < end, "Waited for " + what + "; the screen shows:\n" + Screen);
+                Thread.Sleep(50);
+            }
         }
 
         /// <summary>The printed log since boot, for what the device printed besides the screen.</summary>
