@@ -425,7 +425,7 @@ namespace EmergencyApp
                         // dismissed.
                         if (mDialog == null)
                         {
-                            mDialog = Alert.Show(Activity, GetString(Resource.String.Alert), GetString(Resource.String.the_tracker_has_completed_the_trip), () =>
+                            mDialog = Alert.Show(Activity, GetString(Resource.String.Alert), GetString(Resource.String.the_tracker_has_completed_the_trip), GetString(Resource.String.ok), () =>
                             {
                                 mDialog = null;
                                 var homeActivity = (LandingActivityNew)Activity;
