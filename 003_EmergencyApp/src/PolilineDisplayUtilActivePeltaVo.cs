@@ -218,10 +218,8 @@ namespace EmergencyApp
 
                         foreach (KeyValuePair<float[], PathOverlay> entry in polyineOptionsList)
                         {
-                            if (entry.Value != null)
-                            {
-                                map.Overlays.Add(entry.Value);
-                            }
+                            // A gap still waiting for its route shows as a straight red segment.
+                            map.Overlays.Add(entry.Value ?? new PathOverlay(context) { Width = (10.0f), Color = 0x66FF0000, Points = new List<GeoPoint> { new GeoPoint(entry.Key[0], entry.Key[1]), new GeoPoint(entry.Key[2], entry.Key[3]) } });
                         }
                         map.Overlays.Add(polylineOptions);
                         int currentZoomLevel = map.ZoomLevel;

@@ -23,7 +23,8 @@ namespace Com.Galravio.Layers
         public virtual bool IsInfoWindowOpen => infoWindowOpen;
         public virtual void CloseInfoWindow() => infoWindowOpen = false;
         protected virtual void Draw(Canvas canvas, MapView mapView, bool shadow) { }
-        public override string ToString() => GetType().Name;
+        public override string ToString() => this is PathOverlay p
+            ? $"path #{p.Color:X8} width {p.Width} [{string.Join(" ", p.Points ?? new List<GeoPoint>())}]" : GetType().Name;
     }
 
     [Register("com/galravio/layers/LayersLibrary", DoNotGenerateAcw = true)]
