@@ -15,13 +15,11 @@ namespace EmergencyApp.Tests
     /// </summary>
     sealed class OtherUser
     {
-        readonly DeviceSession s;
         readonly HttpClient http = new HttpClient();
         public readonly string Id;
 
         public OtherUser(DeviceSession s, string first, string last, string email, string number)
         {
-            this.s = s;
             http.BaseAddress = new Uri(s.Backend.BaseUrl + "/");
             var signIn = Send(HttpMethod.Post, "api/users/sign-in", new { firstName = first, lastName = last, email, oAuthToken = "token", deviceId = "device-" + first });
             Id = signIn.GetProperty("userId").GetString();
@@ -138,7 +136,7 @@ namespace EmergencyApp.Tests
             s.WaitFor("\"Ravi Kumar\"");
             s.Do("item lstActiveTrip 0");
             var screen = s.WaitFor("\"Stopped for fuel\"");
-            Assert.Contains("[txt_Title] \"Ravi\"", s.WaitFor("[txt_Title] \"Ravi\""));
+            s.WaitFor("[txt_Title] \"Ravi\"");
             // Grey run, the gap as a straight red segment, the run after it, and the marker at the newest point.
             Assert.Contains($"overlays [path #66000000 width 10 [{P(18.52, 73.85)} {P(18.5205, 73.8505)}], path #66FF0000 width 10 [{P(18.5205, 73.8505)} {P(18.53, 73.86)}], "
                 + $"path #66000000 width 10 [{P(18.53, 73.86)}], marker '' at {P(18.53, 73.86)}]", screen);
