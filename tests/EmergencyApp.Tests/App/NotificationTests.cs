@@ -22,8 +22,8 @@ namespace EmergencyApp.Tests
         {
             using var s = new DeviceSession();
             s.OnboardWithContacts();
-            var ravi = new OtherUser(s, "Ravi", "ravi@example.com");
-            var trip = ravi.StartTrip();
+            var ravi = new OtherUser(s, "Ravi", "Kumar", "ravi@example.com", "9800000001");
+            var trip = ravi.StartTrip(ravi.PlanTrip("9800000009", DateTime.Today, 0));
 
             s.Do($"push message=\"Ravi started a trip\" trackeeId={ravi.Id} tripId={trip} notificationType=TS");
 
@@ -50,8 +50,8 @@ namespace EmergencyApp.Tests
         {
             using var s = new DeviceSession();
             s.OnboardWithContacts();
-            var ravi = new OtherUser(s, "Ravi", "ravi@example.com");
-            ravi.EndTrip(ravi.StartTrip());
+            var ravi = new OtherUser(s, "Ravi", "Kumar", "ravi@example.com", "9800000001");
+            ravi.EndTrip(ravi.StartTrip(ravi.PlanTrip("9800000009", DateTime.Today, 0)), (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             s.Backend.Store.Notes.Single(n => n.NotifcationType == "TS").CreatedAt -= 60;
             s.Do("push message=\"Ravi has completed the trip\" notificationType=TE");
             s.Do("tap btnMore");
@@ -133,33 +133,5 @@ namespace EmergencyApp.Tests
     static class Screen
     {
         public static T Visible<T>() => Assert.IsType<T>(((LandingActivityNew)Phone.TopActivity).SupportFragmentManager.Fragments.Last());
-    }
-
-    /// <summary>Another user, through the backend's routes as that user's app would call them.</summary>
-    sealed class OtherUser
-    {
-        readonly HttpClient http;
-        public readonly string Id;
-
-        public OtherUser(DeviceSession s, string name, string email)
-        {
-            http = new HttpClient { BaseAddress = new Uri(s.Backend.BaseUrl + "/api/") };
-            var me = Send(HttpMethod.Post, "users/sign-in", new { firstName = name, email });
-            Id = (string)me["userId"];
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", (string)me["token"]);
-        }
-
-        /// <summary>Starts a trip tracked by the number (the onboarded user's, by default); returns its id.</summary>
-        public string StartTrip(string trackerNo = "9800000009") =>
-            (string)Send(HttpMethod.Post, $"trackee/{Id}/trip-instances", new { trackers = new[] { new { name = "Ana", contactNo = trackerNo } } })["id"];
-
-        public void EndTrip(string tripId) => Send(HttpMethod.Put, $"trackee/{Id}/trip-instances/{tripId}", new { endTimestamp = Store.Now });
-
-        JsonNode Send(HttpMethod method, string path, object body)
-        {
-            var response = http.Send(new HttpRequestMessage(method, path) { Content = JsonContent.Create(body) });
-            Assert.True(response.IsSuccessStatusCode, path + ": " + response.StatusCode);
-            return JsonNode.Parse(response.Content.ReadAsStringAsync().Result);
-        }
     }
 }

@@ -139,15 +139,14 @@ namespace EmergencyApp.Tests
         {
             using var s = new DeviceSession();
             s.OnboardWithContacts();
-            var trackee = new BackendClient(s.Backend);
-            trackee.SignIn("Ravi", "ravi@example.com");
-            var instance = trackee.StartTrip();
-            var linkId = (string)trackee.Get($"users/{trackee.UserId}/tripInstance/{instance}/share")["linkId"];
+            var ravi = new OtherUser(s, "Ravi", "Kumar", "ravi@example.com", "9800000001");
+            var instance = ravi.StartTrip(ravi.PlanTrip("9800000009", System.DateTime.Today, 0));
+            var linkId = ravi.Send(System.Net.Http.HttpMethod.Get, $"api/users/{ravi.Id}/tripInstance/{instance}/share", null).GetProperty("linkId").GetString();
             s.Do("open https://eassist-dev.example/" + linkId);
             s.Do("wait 3000");
             s.WaitFor("== LandingActivityNew");
             var extras = Phone.TopActivity.Intent.Extras;
-            Assert.Equal((trackee.UserId, instance), (extras.GetString(Constants.TAG_TRIPTRACKEE_ID), extras.GetString(Constants.TAG_TRIP_ID)));
+            Assert.Equal((ravi.Id, instance), (extras.GetString(Constants.TAG_TRIPTRACKEE_ID), extras.GetString(Constants.TAG_TRIP_ID)));
         }
 
         static Android.Content.ISharedPreferences Prefs => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
