@@ -1971,6 +1971,12 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d01a0
 			public const int location_off_message = 2131558816;
 
+			// aapt resource value: 0x7f0d0700
+			public const int trip_discarded = 2131560192;
+			
+			// aapt resource value: 0x7f0d0701
+			public const int trip_tracking_on = 2131560193;
+			
 			static String() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -153,8 +153,9 @@ namespace EmergencyApp
         {
             txtDate.Text = DateTimeUtils.GetDateTime(tripDetail.EndTimestamp).ToString("dd MMM yyyy");
             txtTime.Text = DateTimeUtils.GetStartEndTime(tripDetail.StartTimestamp, tripDetail.EndTimestamp);
-            if (tripDetail.StartLocation.Address != null) txtSourceAddress.Text = tripDetail.StartLocation.Address.Trim();
-            if (tripDetail.EndLocation.Address != null) txtDestinationAddress.Text = tripDetail.EndLocation.Address.Trim();
+            // A trip started without places has none.
+            txtSourceAddress.Text = tripDetail.StartLocation?.Address != null ? tripDetail.StartLocation.Address.Trim() : GetString(Resource.String.noLocation);
+            txtDestinationAddress.Text = tripDetail.EndLocation?.Address != null ? tripDetail.EndLocation.Address.Trim() : GetString(Resource.String.noLocation);
             btnTime.Text = DateTimeUtils.GetDurationOfTrip(tripDetail.StartTimestamp, tripDetail.EndTimestamp);
 		}
 

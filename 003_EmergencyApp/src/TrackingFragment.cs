@@ -84,6 +84,7 @@ namespace EmergencyApp
 		private Com.Galravio.Layers.Marker marker;
         private ImageView imgConnectNext;
         private LocalCnsConnectionChangeBroadcastReceiver localCnsConnectionChangeReceiver;
+        private TripBroadcastReceiver tripReceiver;
 
         public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
@@ -155,6 +156,46 @@ namespace EmergencyApp
             // Refresh the icon now, since changes during the pause were not received.
             afterLocationChanged ();
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter(Constants.LOCAL_BROADCAST_CNS_CONNECTION_CHANGE));
+
+            // The tracking service reports each update sent and the end of the trip.
+            if (tripReceiver == null)
+                tripReceiver = new TripBroadcastReceiver { onReceive = OnTripBroadcast };
+            var tripFilter = new IntentFilter(TripTrackingService.LocationUpdateBroadcast);
+            tripFilter.AddAction(TripTrackingService.TripStoppedBroadcast);
+            LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(tripReceiver, tripFilter);
+        }
+
+        void OnTripBroadcast(Intent intent)
+        {
+            if (Activity == null)
+                return;
+            if (TripTrackingService.LocationUpdateBroadcast.Equals(intent.Action))
+            {
+                var location = new Android.Locations.Location(LocationManager.GpsProvider) {
+                    Latitude = intent.GetDoubleExtra("latitude", 0),
+                    Longitude = intent.GetDoubleExtra("longitude", 0)
+                };
+                LocationBroadcastReceiver_Onreceive(location, intent.GetStringExtra(TripTrackingService.TripInstanceIdExtra));
+            }
+            else if (TripTrackingService.TripStoppedBroadcast.Equals(intent.Action))
+            {
+                ((LandingActivityNew)Activity).HideProgressDialog();
+                SetTripButtonUI();
+                UpdateCurrentLocation();
+                string error = intent.GetStringExtra("error");
+                if (!string.IsNullOrEmpty(error))
+                    Alert.Show(Activity, error);
+            }
+        }
+
+        class TripBroadcastReceiver : BroadcastReceiver
+        {
+            public Action<Intent> onReceive;
+
+            public override void OnReceive(Context context, Intent intent)
+            {
+                onReceive?.Invoke(intent);
+            }
         }
 
 		public override void OnPause ()
@@ -171,6 +212,12 @@ namespace EmergencyApp
                     // Unregistering a receiver that is not registered throws; the exception is
                     // swallowed.
                     LocalBroadcastManager.GetInstance(Activity).UnregisterReceiver(localCnsConnectionChangeReceiver);
+                } catch (Exception) { }
+            }
+            if (tripReceiver != null)
+            {
+                try {
+                    LocalBroadcastManager.GetInstance(Activity).UnregisterReceiver(tripReceiver);
                 } catch (Exception) { }
             }
         }
@@ -410,6 +457,9 @@ namespace EmergencyApp
                     intentststart.SetAction ("com.renrenia.emergencyapp.tracking.stopforeground");
 					Activity.StartService (intentststart);
 					
+				} else {
+					landingActivityNew.HideProgressDialog ();
+					SetTripButtonUI ();
 				}
 			} else { //Hide loader and show network connectivity not available alert as we cannot stop trip when there is no connectivity
 				landingActivityNew.HideProgressDialog ();
