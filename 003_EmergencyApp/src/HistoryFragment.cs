@@ -92,8 +92,10 @@ namespace EmergencyApp
             imgConnectNext = view.FindViewById<ImageView>(Resource.Id.imgConnectNext);
             historyTrips = new List<Trip>();
         }
-        private void UpdateUI()
+        public void UpdateUI()
         {
+            if (Activity == null || lstHistory == null)
+                return;
             // A new adapter is built each resume over the same historyTrips list, which is then
             // refilled in place.
             historyAdapter = new HistoryAdapter(this, historyTrips);

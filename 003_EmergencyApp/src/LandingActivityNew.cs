@@ -54,6 +54,7 @@ namespace EmergencyApp
             SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, new TrackingFragment()).Commit();
 
             RefreshUserProfile();
+            SetTripAlarm();
             HandleStartExtras(Intent);
         }
 
@@ -243,8 +244,9 @@ namespace EmergencyApp
 
         public async void GetHistoryTrips(bool hasMoreRecords)
         {
-            await RestService.Instance.GetTrackeeTripHistoryApi(SharedPrefsUtils.GetUserId(this), CancellationToken.None,
-                (error) => Logger.DebugLog("Trip history: " + error.Message));
+            if (await RestService.Instance.GetTrackeeTripHistoryApi(SharedPrefsUtils.GetUserId(this), CancellationToken.None,
+                (error) => Logger.DebugLog("Trip history: " + error.Message)))
+                Visible<HistoryFragment>()?.UpdateUI();
         }
 
         public async void GetTrackerCompletedTrips()
@@ -286,9 +288,13 @@ namespace EmergencyApp
             var alarmManager = (AlarmManager)GetSystemService(AlarmService);
             foreach (var trip in DAO.GetFilterItems<TripScheduleModel>(t => t.IsTrackeeTrip && !string.IsNullOrEmpty(t.TripDate)))
             {
-                var remindAt = new DateTimeOffset(trip.TripDateTime.AddMinutes(-trip.RemindMe));
-                if (remindAt <= DateTimeOffset.Now)
+                if (trip.TripDateTime <= DateTime.Now)
                     continue;
+                // A trip that starts sooner than its reminder is reminded of now; the reminder
+                // also arms its start (ScheduledStartTripService).
+                var remindAt = new DateTimeOffset(trip.TripDateTime.AddMinutes(-trip.RemindMe));
+                if (remindAt < DateTimeOffset.Now)
+                    remindAt = DateTimeOffset.Now;
                 var intent = new Intent(this, typeof(TripScheduleBroadcastReceiver));
                 intent.PutExtra(AppConstants.TripScheduleId, trip.Id);
                 var pendingIntent = PendingIntent.GetBroadcast(this, trip.Id.GetHashCode(), intent, PendingIntentFlags.UpdateCurrent);

@@ -127,6 +127,10 @@ namespace EmergencyApp
 			} else {
                 // With a trip running, draw its route instead of the bare current position.
                 LocationBroadcastReceiver_Onreceive (null, tripInstance.Id);
+                // Tracking goes on after the app was restarted (the service keeps a running trip as it is).
+                Intent trackingIntent = new Intent (Activity.ApplicationContext, typeof (TripTrackingService));
+                trackingIntent.SetAction (AppConstants.StartTrackingAction);
+                Activity.StartService (trackingIntent);
 			}
             SetTripButtonUI ();
 		}
@@ -162,6 +166,7 @@ namespace EmergencyApp
                 tripReceiver = new TripBroadcastReceiver { onReceive = OnTripBroadcast };
             var tripFilter = new IntentFilter(TripTrackingService.LocationUpdateBroadcast);
             tripFilter.AddAction(TripTrackingService.TripStoppedBroadcast);
+            tripFilter.AddAction(TripTrackingService.TripStartedBroadcast);
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(tripReceiver, tripFilter);
         }
 
@@ -176,6 +181,11 @@ namespace EmergencyApp
                     Longitude = intent.GetDoubleExtra("longitude", 0)
                 };
                 LocationBroadcastReceiver_Onreceive(location, intent.GetStringExtra(TripTrackingService.TripInstanceIdExtra));
+            }
+            else if (TripTrackingService.TripStartedBroadcast.Equals(intent.Action))
+            {
+                SetTripButtonUI();
+                LocationBroadcastReceiver_Onreceive(null, intent.GetStringExtra(TripTrackingService.TripInstanceIdExtra));
             }
             else if (TripTrackingService.TripStoppedBroadcast.Equals(intent.Action))
             {

@@ -35,6 +35,10 @@ namespace EmergencyApp
         /// Local broadcast once the trip has ended (or could not be ended: extra "error").
         /// </summary>
         public const string TripStoppedBroadcast = "com.renrenia.emergencyapp.tracking.tripstopped";
+        /// <summary>
+        /// Local broadcast once tracking of a new trip has started.
+        /// </summary>
+        public const string TripStartedBroadcast = "com.renrenia.emergencyapp.tracking.tripstarted";
         public const string TripInstanceIdExtra = "tripInstanceId";
         /// <summary>
         /// The vehicle's positions, sent by the ConnectNext glue.
@@ -139,6 +143,10 @@ namespace EmergencyApp
             {
                 Logger.ErrorLog("No location permission: " + e.Message);
             }
+
+            var startedIntent = new Intent(TripStartedBroadcast);
+            startedIntent.PutExtra(TripInstanceIdExtra, tripInstance.Id);
+            LocalBroadcastManager.GetInstance(this).SendBroadcast(startedIntent);
         }
 
         Notification BuildNotification()

@@ -59,6 +59,21 @@ namespace EmergencyApp.LocationTracking
             mgr.Notify(10458, builder.Build());
         }
 
+        /// <summary>
+        /// When a planned trip ends: a one-time trip's EndTime is its duration, a weekday trip's
+        /// EndTime is the clock time it ends.
+        /// </summary>
+        public static DateTime TripEnd(TripScheduleModel trip)
+        {
+            DateTime tripDate = DateTime.ParseExact(trip.TripDate, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            if (trip.TripType == "S")
+            {
+                DateTime end = tripDate.AddMinutes(trip.EndTime);
+                return end > tripDate.AddMinutes(trip.StartTime) ? end : end.AddDays(1);
+            }
+            return tripDate.AddMinutes(trip.StartTime + trip.EndTime);
+        }
+
         void StartTripFromHandler(TripScheduleModel trip, Context context)
         {
             if (SharedPrefsUtils.GetActiveTripInstance(context) != null)
@@ -126,22 +141,15 @@ namespace EmergencyApp.LocationTracking
     {
         public override void OnReceive(Context context, Intent intent)
         {
-            Toast.MakeText(context, "Received intent!", ToastLength.Short).Show();
             string tripScheduleId = intent.GetStringExtra("tripSheduleId");
             List<TripScheduleModel> trips = DAO.GetFilterItems<TripScheduleModel>(trip => trip.Id.Equals(tripScheduleId));
             if (trips.Count > 0)
             {
                 TripScheduleModel trip = trips[0];
-
-                DateTime dontEnd = DateTime.ParseExact(trip.TripDate, "dd-MM-yyyy", null);
-                dontEnd = dontEnd.AddMinutes(trip.StartTime + trip.EndTime);
-
-                if (DateTime.Now > dontEnd)
-                {
-                    Intent serviceIntent = new Intent(context, typeof(TripTrackingService));
-                    serviceIntent.SetAction("com.renrenia.emergencyapp.tracking.stopforeground_auto");
-                    serviceIntent.PutExtra("tripSheduleId", tripScheduleId);
-                }
+                Intent serviceIntent = new Intent(context, typeof(TripTrackingService));
+                serviceIntent.SetAction("com.renrenia.emergencyapp.tracking.stopforeground_auto");
+                serviceIntent.PutExtra("tripSheduleId", tripScheduleId);
+                context.StartService(serviceIntent);
             }
         }
     }

@@ -94,11 +94,13 @@ namespace EmergencyApp.Widget
                 {
                     if (SharedPrefsUtils.IsUserLoggedIn(context))
                     {
-                        context.StartActivity(typeof(SosActivity));
+                        var sosIntent = new Intent(context, typeof(SosActivity));
+                        sosIntent.AddFlags(ActivityFlags.NewTask);
+                        context.StartActivity(sosIntent);
                     }
                     else
                     {
-                        Toast.MakeText(context, "sendOtpTimeInterval First", ToastLength.Short).Show();
+                        Toast.MakeText(context, context.GetString(Resource.String.widget_login_first), ToastLength.Short).Show();
                     }
                 }
                 catch { }
@@ -179,7 +181,7 @@ namespace EmergencyApp.Widget
                 else
                 {
 
-                    Toast.MakeText(context, "sendOtpTimeInterval First", ToastLength.Short).Show();
+                    Toast.MakeText(context, context.GetString(Resource.String.widget_login_first), ToastLength.Short).Show();
                 }
 
             }

@@ -251,7 +251,7 @@ namespace Android.Widget
     }
 
     [Register("android/widget/AutoCompleteTextView", DoNotGenerateAcw = true)]
-    public partial class AutoCompleteTextView : EditText
+    public partial class AutoCompleteTextView : EditText, Filter.IFilterListener
     {
         ListView dropDown;
         bool dismissed;
@@ -291,7 +291,10 @@ namespace Android.Widget
 
         public void SetAdapter<T>(T adapter) where T : IListAdapter, IFilterable => Adapter = adapter;
 
-        protected virtual void PerformFiltering(Java.Lang.ICharSequence text, int keyCode) => (Adapter as IFilterable)?.Filter?.InvokeFilter(text);
+        protected virtual void PerformFiltering(Java.Lang.ICharSequence text, int keyCode) => (Adapter as IFilterable)?.Filter?.InvokeFilter(text, this);
+
+        /// <summary>Called on the main thread once the adapter has published the results of a filtering.</summary>
+        public virtual void OnFilterComplete(int count) { }
 
         public void DismissDropDown() => dismissed = true;
 
@@ -312,7 +315,10 @@ namespace Android.Widget
         protected abstract void PublishResults(Java.Lang.ICharSequence constraint, FilterResults results);
 
         /// <summary>Filters on a worker thread and publishes on the main thread, as Android does.</summary>
-        public void InvokeFilter(Java.Lang.ICharSequence constraint)
+        public void InvokeFilter(Java.Lang.ICharSequence constraint) => InvokeFilter(constraint, null);
+
+        /// <summary>As InvokeFilter; the listener hears the result count after the results are published.</summary>
+        public void InvokeFilter(Java.Lang.ICharSequence constraint, IFilterListener listener)
         {
             var looper = Android.OS.Looper.MainLooper;
             DeviceHost.Phone.NetworkStarted();
@@ -320,8 +326,25 @@ namespace Android.Widget
             {
                 try
                 {
-                    var results = PerformFiltering(constraint);
-                    looper.Post(() => PublishResults(constraint, results));
+                    FilterResults results = null;
+                    try
+                    {
+                        results = PerformFiltering(constraint);
+                    }
+                    catch (Exception e)
+                    {
+                        // As Android: the failure is logged and empty results are published.
+                        DeviceHost.Phone.Logcat("W/Filter: An exception occurred during performFiltering()! " + e.Message);
+                        results = new FilterResults();
+                    }
+                    finally
+                    {
+                        looper.Post(() =>
+                        {
+                            PublishResults(constraint, results);
+                            listener?.OnFilterComplete(results.Count);
+                        });
+                    }
                 }
                 finally
                 {
@@ -331,6 +354,12 @@ namespace Android.Widget
         }
 
         
+
+        [Register("android/widget/Filter$FilterListener", DoNotGenerateAcw = true)]
+        public interface IFilterListener
+        {
+            void OnFilterComplete(int count);
+        }
 
         [Register("android/widget/Filter$FilterResults", DoNotGenerateAcw = true)]
         public partial class FilterResults : Java.Lang.Object
