@@ -30,6 +30,10 @@ namespace EmergencyApp.Tests
 
         public void Boot()
         {
+            // The app keeps its database connection in a static; each boot opens the one of its own data folder.
+            var database = typeof(EmergencyApp.PCL.DatabaseManager).GetField("database", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            (database.GetValue(null) as IDisposable)?.Dispose();
+            database.SetValue(null, null);
             Phone.Boot(DataDir, typeof(SignUpActivity).Assembly);
             Assert.Empty(Phone.Crashes);
         }
