@@ -80,6 +80,8 @@ namespace EmergencyApp
             // shown again.
             if (AppConstants.TripCreatedSuccess)
             {
+                // Consumed here, so the next plan starts afresh.
+                AppConstants.TripCreatedSuccess = false;
                 if ((LandingActivityNew)Activity != null)
                 {
                     ((LandingActivityNew)Activity).OnBackPressed();

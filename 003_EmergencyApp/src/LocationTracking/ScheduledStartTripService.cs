@@ -35,8 +35,9 @@ namespace EmergencyApp.LocationTracking
                 return StartCommandResult.NotSticky;
             }
 
-            if (pendingStarts.TryGetValue(trip.Id, out var pending))
-                handler.RemoveCallbacks(pending);
+            // A second reminder of the same trip keeps the start already armed.
+            if (pendingStarts.ContainsKey(trip.Id))
+                return StartCommandResult.NotSticky;
             Action start = () =>
             {
                 pendingStarts.Remove(trip.Id);
