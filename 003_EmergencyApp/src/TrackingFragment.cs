@@ -360,7 +360,7 @@ namespace EmergencyApp
 			{
                 // The center is set 100 ms later, after the zoom change, so the zoom does not
                 // shift it.
-                new Handler().PostDelayed(() => map.SetCenter(geoPoint), 100);
+                new Handler().PostDelayed(() => map?.SetCenter(geoPoint), 100);
 				map.SetZoom(17);
 			}
 		}

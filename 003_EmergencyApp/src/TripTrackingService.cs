@@ -268,6 +268,19 @@ namespace EmergencyApp
         /// </summary>
         async void StopTrip()
         {
+            try
+            {
+                await EndTrip();
+            }
+            catch (Exception e)
+            {
+                Logger.ErrorLog("Stop trip: " + e.Message);
+                isStopping = false;
+            }
+        }
+
+        async Task EndTrip()
+        {
             var activeTrip = tripInstance ?? SharedPrefsUtils.GetActiveTripInstance(this);
             if (activeTrip == null || isStopping)
             {

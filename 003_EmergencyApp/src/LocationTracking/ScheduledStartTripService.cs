@@ -80,6 +80,10 @@ namespace EmergencyApp.LocationTracking
                 await StartTripUtil.StartTripInstance(trip, this, () => SetStopAlarm(trip),
                     error => Logger.DebugLog("Scheduled trip not started: " + error?.Message));
             }
+            catch (Exception e)
+            {
+                Logger.ErrorLog("Scheduled trip not started: " + e.Message);
+            }
             finally
             {
                 StopIfIdle();

@@ -104,7 +104,11 @@ namespace DeviceHost
             catch (Exception)
             {
             }
-            Main.Quit();
+            // The main thread finishes the message it is running before the phone's state goes.
+            var main = Main;
+            main.Quit();
+            if (Thread.CurrentThread != main.Thread)
+                main.Thread.Join(5000);
             Main = null;
             LocationChanged = null;
             PushReceived = null;
