@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Backend;
 using DeviceHost;
@@ -28,15 +29,25 @@ namespace EmergencyApp.Tests
                 Boot();
         }
 
-        /// <summary>Starts the app as a new process would: the database connection the last run kept is closed.</summary>
+        /// <summary>
+        /// Starts the app as a new process would: the app's static fields are put back to their first
+        /// values (the database connection the last run kept is closed).
+        /// </summary>
         public void Boot()
         {
-            var database = typeof(PCL.DatabaseManager).GetField("database", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
             PCL.DatabaseManager.GetDBConnection()?.Close();
-            database.SetValue(null, null);
+            if (firstStatics == null)
+                firstStatics = new[] { typeof(SignUpActivity).Assembly, typeof(PCL.DatabaseManager).Assembly }
+                    .SelectMany(a => a.GetTypes()).Where(t => !t.ContainsGenericParameters)
+                    .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+            foreach (var (field, value) in firstStatics)
+                field.SetValue(null, value);
             Phone.Boot(DataDir, typeof(SignUpActivity).Assembly);
             Assert.Empty(Phone.Crashes);
         }
+
+        static System.Collections.Generic.Dictionary<FieldInfo, object> firstStatics;
 
         /// <summary>Stops the app and starts it again on the same data folder.</summary>
         public void Restart()

@@ -28,7 +28,9 @@ namespace Xamarin.Android.Net
             DeviceHost.Phone.NetworkStarted();
             try
             {
-                return await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
+                var response = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
+                await response.Content.LoadIntoBufferAsync().ConfigureAwait(false);
+                return response;
             }
             finally
             {
