@@ -4,7 +4,7 @@ using Android.Content;
 namespace EmergencyApp
 {
     /// <summary>
-    /// Hands each phone-state broadcast to onReceive.
+    /// Hands each broadcast it is registered for (phone state, the trip's progress) to onReceive.
     /// </summary>
     public class CallReceiver : BroadcastReceiver
     {

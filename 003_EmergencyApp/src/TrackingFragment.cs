@@ -84,7 +84,7 @@ namespace EmergencyApp
 		private Com.Galravio.Layers.Marker marker;
         private ImageView imgConnectNext;
         private LocalCnsConnectionChangeBroadcastReceiver localCnsConnectionChangeReceiver;
-        private TripBroadcastReceiver tripReceiver;
+        private CallReceiver tripReceiver;
 
         public override View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
@@ -163,7 +163,7 @@ namespace EmergencyApp
 
             // The tracking service reports each update sent and the end of the trip.
             if (tripReceiver == null)
-                tripReceiver = new TripBroadcastReceiver { onReceive = OnTripBroadcast };
+                tripReceiver = new CallReceiver { onReceive = OnTripBroadcast };
             var tripFilter = new IntentFilter(TripTrackingService.LocationUpdateBroadcast);
             tripFilter.AddAction(TripTrackingService.TripStoppedBroadcast);
             tripFilter.AddAction(TripTrackingService.TripStartedBroadcast);
@@ -195,16 +195,6 @@ namespace EmergencyApp
                 string error = intent.GetStringExtra("error");
                 if (!string.IsNullOrEmpty(error))
                     Alert.Show(Activity, error);
-            }
-        }
-
-        class TripBroadcastReceiver : BroadcastReceiver
-        {
-            public Action<Intent> onReceive;
-
-            public override void OnReceive(Context context, Intent intent)
-            {
-                onReceive?.Invoke(intent);
             }
         }
 

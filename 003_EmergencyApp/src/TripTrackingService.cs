@@ -40,10 +40,6 @@ namespace EmergencyApp
         /// </summary>
         public const string TripStartedBroadcast = "com.renrenia.emergencyapp.tracking.tripstarted";
         public const string TripInstanceIdExtra = "tripInstanceId";
-        /// <summary>
-        /// The vehicle's positions, sent by the ConnectNext glue.
-        /// </summary>
-        public const string ConnectNextLocationBroadcast = "com.renrenia.location.connectnext.location.broadcast";
         public const int ForegroundNotificationId = 10457;
 
         TripInstanceModel tripInstance;
@@ -127,7 +123,7 @@ namespace EmergencyApp
                 if (location != null)
                     OnLocationChanged(location);
             });
-            LocalBroadcastManager.GetInstance(this).RegisterReceiver(connectNextLocationReceiver, new IntentFilter(ConnectNextLocationBroadcast));
+            LocalBroadcastManager.GetInstance(this).RegisterReceiver(connectNextLocationReceiver, new IntentFilter(ConnectNextLocationBroadcastReceiver.LocationBroadcastAction));
 
             locationManager = (LocationManager)GetSystemService(LocationService);
             try
