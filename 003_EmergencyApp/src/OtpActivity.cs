@@ -333,9 +333,9 @@ namespace EmergencyApp
                 {
                     HideProgressDialog();
 
-                    // After verification, when online with no contacts stored locally, contacts
-                    // are fetched before moving on.
-                    if (PCL.ConnectivityService.IsConnected && DAO.GetItems<Contacts>().ToList().Count()<=0)
+                    // After verifying a new user's number, when online with no contacts stored
+                    // locally, contacts are fetched before moving on.
+                    if (!fromChangeNumber && PCL.ConnectivityService.IsConnected && DAO.GetItems<Contacts>().ToList().Count()<=0)
                     {
                         ShowProgressDialog();
                         GetEmergencyContactsAPI();

@@ -170,6 +170,18 @@ namespace EmergencyApp.Tests
         }
 
         [Fact]
+        public void ANumberAddedWithNoContactsStoredStillGoesBackToTheProfile()
+        {
+            using var s = new DeviceSession();
+            OpenProfile(s);
+            new PCL.ContactDao().ClearAll();
+            s.Do("tap edtMobileNo");
+            s.Do("item accountsManageRecyclerView 1");
+            s.VerifyNumber("9800000044");
+            Assert.Contains("[edtMobileNo] [9800000009, 9800000044]", s.WaitFor("[btnSaveProfile]"));
+        }
+
+        [Fact]
         public void AboutShowsTheVersionAndTermsAndFaqOpenTheirPages()
         {
             using var s = new DeviceSession();
