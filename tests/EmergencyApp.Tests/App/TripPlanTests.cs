@@ -29,7 +29,7 @@ namespace EmergencyApp.Tests
             s.Do("tap OK");
         }
 
-        /// <summary>Home → plan; a one-time trip starting at <paramref name="start"/>, 1 h 30 min, remind me 15; Next.</summary>
+        /// <summary>Home → plan; a one-time trip starting at <paramref name="start"/>, 1 h 30 min, remind me 15.</summary>
         static void PlanOneTimeTrip(DeviceSession s, DateTime start)
         {
             s.Do("tap btnPlan");
@@ -40,7 +40,6 @@ namespace EmergencyApp.Tests
             s.Do("type etDurationHrs 1");
             s.Do("type etDurationMins 30");
             s.Do("item spnRemindMe 2");
-            s.Do("tap btnNext");
         }
 
         /// <summary>A start time some minutes ahead, on the minute.</summary>
@@ -59,14 +58,7 @@ namespace EmergencyApp.Tests
             s.OnboardWithContacts();
             var start = Ahead(40);
 
-            s.Do("tap btnPlan");
-            s.WaitFor("\"Plan a trip\"");
-            s.Do("tap cbDate");
-            PickDate(s, start.Date);
-            PickTime(s, "etStartTime", start);
-            s.Do("type etDurationHrs 1");
-            s.Do("type etDurationMins 30");
-            s.Do("item spnRemindMe 2");
+            PlanOneTimeTrip(s, start);
             Assert.Contains("[txtEndTime] \"Trip ends: " + start.AddMinutes(90).ToString("MMM dd, yyyy, hh:mm tt", En) + "\"", s.Screen);
             s.Do("tap btnNext");
             var trackers = s.WaitFor("(Create Trip)");
@@ -184,6 +176,7 @@ namespace EmergencyApp.Tests
             Assert.Contains("[etSourceLocation] []", plan);
             var start = Ahead(60);
             PlanOneTimeTrip(s, start);
+            s.Do("tap btnNext");
             s.WaitFor("(Create Trip)");
             s.Do("tap btnStartTracking");
             s.WaitFor("[btnTrip]");
@@ -197,6 +190,7 @@ namespace EmergencyApp.Tests
             s.OnboardWithContacts();
             var start = Ahead(30);
             PlanOneTimeTrip(s, start);
+            s.Do("tap btnNext");
             s.WaitFor("(Create Trip)");
             s.Do("tap btnStartTracking");
             s.WaitFor("[btnTrip]");
@@ -273,6 +267,7 @@ namespace EmergencyApp.Tests
             using var s = new DeviceSession();
             s.OnboardWithContacts();
             PlanOneTimeTrip(s, Ahead(60));
+            s.Do("tap btnNext");
             s.WaitFor("(Create Trip)");
 
             s.Do("tap btn_remove");
