@@ -443,21 +443,10 @@ namespace EmergencyApp
             }
             else
             {
-                Alert.ShowDoubleActionDialog(Activity, Activity.GetString(Resource.String.remove_tracker_title),
-                   string.Format(Activity.GetString(Resource.String.remove_tracker_confirm), trackers[pos].ContactName),
-                   Activity.GetString(Resource.String.yes), Activity.GetString(Resource.String.no),
-                   (Dialog obj) =>
-                   {
-                       obj.Dismiss();
-                       trackers.RemoveAt(pos);
-                       trackerAdapter.NotifyItemRemoved(pos);
-                       // Rebinds the cells after the removed one so they pick up their new positions.
-                       trackerAdapter.NotifyItemRangeChanged(pos, trackers.Count);
-                   },
-                   (Dialog obj) =>
-                   {
-                       obj.Dismiss();
-                   });
+                trackers.RemoveAt(pos);
+                trackerAdapter.NotifyItemRemoved(pos);
+                // Rebinds the cells after the removed one so they pick up their new positions.
+                trackerAdapter.NotifyItemRangeChanged(pos, trackers.Count);
             }
         }
 

@@ -218,8 +218,10 @@ namespace EmergencyApp
 
                         foreach (KeyValuePair<float[], PathOverlay> entry in polyineOptionsList)
                         {
-                            // A gap still waiting for its route shows as a straight red segment.
-                            map.Overlays.Add(entry.Value ?? new PathOverlay(context) { Width = (10.0f), Color = 0x66FF0000, Points = new List<GeoPoint> { new GeoPoint(entry.Key[0], entry.Key[1]), new GeoPoint(entry.Key[2], entry.Key[3]) } });
+                            if (entry.Value != null)
+                            {
+                                map.Overlays.Add(entry.Value);
+                            }
                         }
                         map.Overlays.Add(polylineOptions);
                         int currentZoomLevel = map.ZoomLevel;

@@ -181,13 +181,6 @@ namespace EmergencyApp
                         {
                             map.Overlays.Add(item.Value);
                         }
-                        else
-                        {
-                            // Until a route for the gap arrives it is drawn as a straight red segment.
-                            PathOverlay gapPolyline = getPolyline(context, Android.Graphics.Color.Argb(102, 255, 0, 0).ToArgb());
-                            gapPolyline.Points = new List<GeoPoint> { new GeoPoint(item.Key[0], item.Key[1]), new GeoPoint(item.Key[2], item.Key[3]) };
-                            map.Overlays.Add(gapPolyline);
-                        }
                     }
 
                     map.Overlays.Add(polylineOptions);

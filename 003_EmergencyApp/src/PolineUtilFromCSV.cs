@@ -197,8 +197,8 @@ namespace EmergencyApp
                             map.Overlays.Clear();
                             foreach (var item in polyineOptionsList)
                             {
-                                // A gap still waiting for its route shows as a straight red segment.
-                                map.Overlays.Add(item.Value ?? new PathOverlay(context) { Width = 10, Color = Color.Argb(102, 255, 0, 0), Points = new List<GeoPoint> { new GeoPoint(item.Key[0], item.Key[1]), new GeoPoint(item.Key[2], item.Key[3]) } });
+                                if (item.Value != null)
+                                    map.Overlays.Add(item.Value);
                             }
                             map.Overlays.Add(polylineOptions);
                             map.SetBounds(boundGeoPointList);

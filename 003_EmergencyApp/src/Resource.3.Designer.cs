@@ -1977,15 +1977,6 @@ namespace EmergencyApp {
 			// aapt resource value: 0x7f0d0701
 			public const int trip_tracking_on = 2131560193;
 			
-			// aapt resource value: 0x7f0d0702
-			public const int widget_login_first = 2131560194;
-			
-			// aapt resource value: 0x7f0d0703
-			public const int remove_tracker_confirm = 2131560195;
-			
-			// aapt resource value: 0x7f0d0704
-			public const int remove_tracker_title = 2131560196;
-			
 			static String() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -141,15 +141,22 @@ namespace EmergencyApp.LocationTracking
     {
         public override void OnReceive(Context context, Intent intent)
         {
+            Toast.MakeText(context, "Received intent!", ToastLength.Short).Show();
             string tripScheduleId = intent.GetStringExtra("tripSheduleId");
             List<TripScheduleModel> trips = DAO.GetFilterItems<TripScheduleModel>(trip => trip.Id.Equals(tripScheduleId));
             if (trips.Count > 0)
             {
                 TripScheduleModel trip = trips[0];
-                Intent serviceIntent = new Intent(context, typeof(TripTrackingService));
-                serviceIntent.SetAction("com.renrenia.emergencyapp.tracking.stopforeground_auto");
-                serviceIntent.PutExtra("tripSheduleId", tripScheduleId);
-                context.StartService(serviceIntent);
+
+                DateTime dontEnd = TripScheduleBroadcastReceiver.TripEnd(trip);
+
+                if (DateTime.Now > dontEnd)
+                {
+                    Intent serviceIntent = new Intent(context, typeof(TripTrackingService));
+                    serviceIntent.SetAction("com.renrenia.emergencyapp.tracking.stopforeground_auto");
+                    serviceIntent.PutExtra("tripSheduleId", tripScheduleId);
+                    context.StartService(serviceIntent);
+                }
             }
         }
     }

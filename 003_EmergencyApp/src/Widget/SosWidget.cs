@@ -100,7 +100,7 @@ namespace EmergencyApp.Widget
                     }
                     else
                     {
-                        Toast.MakeText(context, context.GetString(Resource.String.widget_login_first), ToastLength.Short).Show();
+                        Toast.MakeText(context, "sendOtpTimeInterval First", ToastLength.Short).Show();
                     }
                 }
                 catch { }
@@ -181,7 +181,7 @@ namespace EmergencyApp.Widget
                 else
                 {
 
-                    Toast.MakeText(context, context.GetString(Resource.String.widget_login_first), ToastLength.Short).Show();
+                    Toast.MakeText(context, "sendOtpTimeInterval First", ToastLength.Short).Show();
                 }
 
             }

@@ -19,7 +19,7 @@ namespace DeviceHost
         public const string Help =
             "screen | tap <id|text> [n] | type <id> <text> | item <id> <row> | back | account <name> <email> | contact <name> <number>\n" +
             "location <lat> <lng> | location on|off | open <url> | push key=value ... | alarms | fire <n> | notification <n>\n" +
-            "hangup | widget | widget tap <id> | wait <ms> | quit";
+            "hangup | widget | widget tap <id> | wait <ms> | vehicle on|off | vehicle nmea <sentence> | vehicle kill | quit";
 
         static string lastScreen;
 

@@ -48,7 +48,7 @@ namespace EmergencyApp.Tests
             using var s = new DeviceSession();
             var ravi = Start(s);
             OpenTracker(s, "tabActive");
-            Assert.DoesNotContain("lstActiveTrip", s.WaitFor("[lytPlaceholder]"));
+            Assert.DoesNotContain("lstActiveTrip", s.WaitFor("[tvMessage] \"No active trips\""));
             s.Do("back");
             RaviOnATrip(ravi);
             var meera = new OtherUser(s, "Meera", "Shah", "meera@example.com", "9800000002");
@@ -71,8 +71,8 @@ namespace EmergencyApp.Tests
             s.Do("item lstActiveTrip 0");
             var screen = s.WaitFor("\"Stopped for fuel\"");
             s.WaitFor("[txt_Title] \"Ravi\"");
-            // Grey run, the gap as a straight red segment, the run after it, and the marker at the newest point.
-            Assert.Contains($"overlays [path #66000000 width 10 [{P(18.52, 73.85)} {P(18.5205, 73.8505)}], path #66FF0000 width 10 [{P(18.5205, 73.8505)} {P(18.53, 73.86)}], "
+            // The run before the gap, the run after it (a gap waits for its route), and the marker at the newest point.
+            Assert.Contains($"overlays [path #66000000 width 10 [{P(18.52, 73.85)} {P(18.5205, 73.8505)}], "
                 + $"path #66000000 width 10 [{P(18.53, 73.86)}], marker '' at {P(18.53, 73.86)}]", screen);
             Assert.Contains("[tvLastUpdated] \"1 minute ago\"", screen);
             Assert.Contains("[tvRange] \" Within 12m\"", screen);
@@ -186,7 +186,7 @@ namespace EmergencyApp.Tests
             Assert.Contains("[txtDestAddress] \"Gym\"", screen);
             Assert.Contains("[btnTime] ( 1 Hr 30 Min(s) )", screen);
             Assert.Contains("[btnDistance] (1.61 Km)", screen);
-            Assert.Contains($"overlays [path #66000000 width 10 [{P(18.52, 73.85)} {P(18.5205, 73.8505)}], path #66FF0000 width 10 [{P(18.5205, 73.8505)} {P(18.53, 73.86)}], "
+            Assert.Contains($"overlays [path #66000000 width 10 [{P(18.52, 73.85)} {P(18.5205, 73.8505)}], "
                 + $"path #66000000 width 10 [{P(18.53, 73.86)} {P(18.5305, 73.8605)}], marker '' at {P(18.52, 73.85)}, marker '' at {P(18.5305, 73.8605)}]", screen);
         }
 

@@ -214,7 +214,15 @@ namespace EmergencyApp.Tests
             s.Do("location 12.9716 77.5946");
             Assert.Single(TripInstanceUpdateDao.GetAllData(trip.Id));
 
-            s.Do("fire " + Phone.Alarms.FindIndex(a => a.Operation.ToString().Contains("ScheduledTripStopBroadcastReceiver")));
+            // The stop alarm before the trip's end leaves it running; after its end it stops the trip.
+            var stop = Phone.Alarms.Single(a => a.Operation.ToString().Contains("ScheduledTripStopBroadcastReceiver"));
+            s.Do("fire " + Phone.Alarms.IndexOf(stop));
+            TripRunTests.WaitForToast("Received intent!");
+            Assert.Contains("[btnTrip] <stop_trip_new>", s.Screen);
+            var planned = DAO.GetFilterItems<TripScheduleModel>(t => t.Id == schedule.Id).Single();
+            planned.TripDate = DateTime.Now.AddDays(-1).ToString("dd-MM-yyyy", En);
+            DAO.SaveItem(planned);
+            Phone.Send(() => stop.Operation.Send());
             s.WaitFor("[btnTrip] <start_trip_new>");
             Assert.True(trip.EndTimestamp > 0);
             Assert.NotNull(trip.TripDataFile);
@@ -262,7 +270,7 @@ namespace EmergencyApp.Tests
         }
 
         [Fact]
-        public void RemovingATrackerAsksFirstAndATripNeedsOne()
+        public void ATappedTrackerIsRemovedAtOnceAndATripNeedsOne()
         {
             using var s = new DeviceSession();
             s.OnboardWithContacts();
@@ -271,17 +279,11 @@ namespace EmergencyApp.Tests
             s.WaitFor("(Create Trip)");
 
             s.Do("tap btn_remove");
-            s.WaitFor("Remove Meera from the trackers of this trip?");
-            s.Do("tap No");
-            Assert.Contains("\"Meera\"", s.WaitFor("(Create Trip)"));
-            s.Do("tap btn_remove");
-            s.Do("tap Yes");
             var left = s.WaitFor("(Create Trip)");
             Assert.DoesNotContain("\"Meera\"", left);
             Assert.Contains("\"Ravi\"", left);
 
             s.Do("tap btn_remove");
-            s.Do("tap Yes");
             s.Do("tap btnStartTracking");
             TripRunTests.WaitForToast("Please add at least one contact.");
             Assert.Empty(s.Backend.Store.Schedules);

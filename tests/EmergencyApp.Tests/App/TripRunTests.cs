@@ -201,7 +201,7 @@ namespace EmergencyApp.Tests
             using var s = new DeviceSession();
             s.Do("widget");
             s.Do("widget tap ivStartTrip");
-            WaitForToast("Please log in to Emergency Assist first.");
+            WaitForToast("sendOtpTimeInterval First");
 
             s.OnboardWithContacts();
             s.Do("location 12.9716 77.5946");

@@ -55,9 +55,6 @@ namespace EmergencyApp.Tests
             s.Do("vehicle on");
             s.Do("vehicle nmea " + Rmc);
             s.OnboardWithContacts();
-            // The main screen's map move falls due after the contacts screen replaced it; the app's crash
-            // handler then drops the vehicle binding until the re-bind a minute later.
-            s.Do("wait 60000");
             s.Do("tap btnEmergency");
             s.Do("back");
             Assert.Contains("[marker '' at 48.1173,11.516666]", s.Screen);
