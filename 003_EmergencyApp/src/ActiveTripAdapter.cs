@@ -49,6 +49,8 @@ namespace EmergencyApp
         {
             ActiveTripViewHolder tripHolder = (holder as ActiveTripViewHolder);
             tripHolder.tvTrackeeName.Text = trips[position].Trackee.Name;
+            var boundTrip = trips[position];
+            tripHolder.boundTrip = boundTrip;
             // This placeholder overwrites any address left from the recycled row before the lookup
             // runs.
             tripHolder.tvLocation.Text = "..";
@@ -59,8 +61,9 @@ namespace EmergencyApp
                     context.RunOnUiThread(() =>
                     {
                         // The holder may be reused for another row before the lookup returns, so a
-                        // late result can show under the wrong trip.
-                        tripHolder.tvLocation.Text = obj;
+                        // late result is only shown if the holder still shows the same trip.
+                        if (tripHolder.boundTrip == boundTrip)
+                            tripHolder.tvLocation.Text = obj;
                     });
                 });
             }
@@ -87,6 +90,7 @@ namespace EmergencyApp
         {
             public TextView tvTrackeeName, tvLocation;
             public RelativeLayout lytLocation;
+            public ActiveTripInfo boundTrip;
 
             public ActiveTripViewHolder(View itemView, Action<int> listener) :
                                                                base(itemView)
