@@ -64,6 +64,8 @@ namespace EmergencyApp
         private View view;
 
         private Dialog mDialog;
+        private bool offlineAlertShown;
+        private readonly object syncLock = new object();
 
         //For CNS
         private ImageView imgConnectNext;
@@ -138,7 +140,7 @@ namespace EmergencyApp
             // The trip arrives either as a serialized ActiveTripInfo under "trip_detail" or as
             // separate "trackeeId" and "tripId" strings. With neither, tripId stays null and
             // FetchLiveTrackingAsync returns at once.
-            if (bundle.ContainsKey("trip_detail"))
+            if (bundle != null && bundle.ContainsKey("trip_detail"))
             {
                
                 ActiveTripInfo data = JsonConvert.DeserializeObject<ActiveTripInfo>(bundle.GetString("trip_detail"));
@@ -146,7 +148,7 @@ namespace EmergencyApp
                 tripId = data.Id;
                 trackeeName = "Loading...";
             }
-            else if (bundle.ContainsKey("trackeeId"))
+            else if (bundle != null && bundle.ContainsKey("trackeeId"))
             {
                 trackeeId = bundle.GetString("trackeeId");
                 tripId = bundle.GetString("tripId");
@@ -444,8 +446,14 @@ namespace EmergencyApp
             }
             else
             {
-                // With no connection, each tick shows a dialog whose action leaves the screen.
-                Alert.Show(Activity, GetString(Resource.String.fetchingTripsOffline), () => { ((LandingActivityNew)Activity).OnBackPressed(); });
+                // With no connection, one dialog is shown on the UI thread whose action leaves the screen.
+                var activity = Activity;
+                if (activity != null) activity.RunOnUiThread(() =>
+                {
+                    if (offlineAlertShown || !IsAdded) { return; }
+                    offlineAlertShown = true;
+                    Alert.Show(Activity, GetString(Resource.String.fetchingTripsOffline), () => { offlineAlertShown = false; ((LandingActivityNew)Activity).OnBackPressed(); });
+                });
             }
         }
 
@@ -456,17 +464,21 @@ namespace EmergencyApp
             {
                 return;
             }
-            object syncLock = new object();
-            updates.Clear();
-            // Sorting by Timestamp makes updates.Last() the newest update. The tracked path, the
-            // time, the range and the icons all come from it.
-            var offlineResults = DAO.GetFilterItems<ActiveTripLocationUpdate>(t => t.Id.Equals(tripId)).OrderBy(i => i.Timestamp);
-            updates.AddRange(offlineResults.ToList());
-            if (updates != null && updates.Count > 0 && updates.Any())
+            List<ActiveTripLocationUpdate> snapshot;
+            lock (syncLock)
             {
-                var lastUpdate = updates.Last();
+                updates.Clear();
+                // Sorting by Timestamp makes updates.Last() the newest update. The tracked path, the
+                // time, the range and the icons all come from it.
+                var offlineResults = DAO.GetFilterItems<ActiveTripLocationUpdate>(t => t.Id.Equals(tripId)).OrderBy(i => i.Timestamp);
+                updates.AddRange(offlineResults.ToList());
+                snapshot = updates.ToList();
+            }
+            if (snapshot != null && snapshot.Count > 0 && snapshot.Any())
+            {
+                var lastUpdate = snapshot.Last();
                 var lastTimestamp = lastUpdate.Timestamp;
-                polylineDisplayUtil.MapUdate(tripId, Activity, map, updates);
+                polylineDisplayUtil.MapUdate(tripId, Activity, map, snapshot);
                 lock (syncLock)
                 {
                     if (Activity != null)
@@ -476,15 +488,15 @@ namespace EmergencyApp
                             updatesWithStatus.Clear();
                             // The feed shows only updates that carry a Status. Updates that only
                             // moved the location stay on the map but not in the list.
-                            updatesWithStatus.AddRange(updates.Where(update => !string.IsNullOrEmpty(update.Status)).ToList());
+                            updatesWithStatus.AddRange(snapshot.Where(update => !string.IsNullOrEmpty(update.Status)).ToList());
 
                             if (updatesWithStatus.Any())
                             {
                                 feedsAdapter.NotifyDataSetChanged();
                             }
-                            if (updates.Any())
+                            if (snapshot.Any())
                             {
-                                tvLastUpdated.Text = DateTimeUtils.GetRelativeTime(DateTimeUtils.GetDeviceDateTime(updates.Last().Timestamp));
+                                tvLastUpdated.Text = DateTimeUtils.GetRelativeTime(DateTimeUtils.GetDeviceDateTime(snapshot.Last().Timestamp));
                             }
                             //Range
                             tvRange.Text = string.Format(" Within {0}m", lastUpdate.GpsAccuracy);
