@@ -299,9 +299,10 @@ namespace EmergencyApp
 
         private async Task<bool> PostContactsAPI(List<ContactsRequestModel> requestModel)
         {
-            // The field and the parameter are the same list, so each call adds the contacts again
-            // to what earlier calls left in it.
+            // The field and the parameter are the same list, so it is emptied before each call
+            // fills it again.
             this.requestModel = requestModel;
+            requestModel.Clear();
             string userId = SharedPrefsUtils.GetUserId(Activity);
             // The count includes the add cell: 1 means no contacts and more than 6 means more than
             // five contacts.
@@ -574,15 +575,14 @@ namespace EmergencyApp
 
                     AppConstants.TripCreatedSuccess = true;
 
-                    // The toast below still runs after this check, so it depends on Activity not
-                    // being null.
+                    // The toast below runs only inside this check, while Activity is not null.
                     if ((LandingActivityNew)Activity != null)
                     {
                         ((LandingActivityNew)Activity).HideProgressDialog();
                         ((LandingActivityNew)Activity).SetTripAlarm();
+                        Toast.MakeText(Activity, GetString(Resource.String.trip_created_sucess), ToastLength.Short).Show();
                         ((LandingActivityNew)Activity).OnBackPressed();
                     }
-                    Toast.MakeText(Activity, GetString(Resource.String.trip_created_sucess), ToastLength.Short).Show();
                 }
             }
             else
