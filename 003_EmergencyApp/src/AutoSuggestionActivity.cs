@@ -175,6 +175,8 @@ namespace EmergencyApp
 							{
 								RunOnUiThread(()=>
 								{
+									if (p0 == null)
+										return;
 									AddOverLays(p0);
 									selectedLat = p0.GeoPoint.Latitude;
 									selectedLng = p0.GeoPoint.Longitude;
