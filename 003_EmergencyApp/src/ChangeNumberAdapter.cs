@@ -104,7 +104,7 @@ namespace EmergencyApp
         /// </summary>
         void OnItemClick(int pos)
         {
-            if (trackers[pos].IsAddNew)
+            if (pos != RecyclerView.NoPosition && trackers[pos].IsAddNew)
             {
                 mCallback?.OnAddNewClick();
             }

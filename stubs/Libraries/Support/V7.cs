@@ -85,6 +85,8 @@ namespace Android.Support.V7.Widget
     [Register("android/support/v7/widget/RecyclerView", DoNotGenerateAcw = true)]
     public partial class RecyclerView : ViewGroup
     {
+        public const int NoPosition = -1;
+
         Adapter adapter;
         LayoutManager layout;
         readonly Dictionary<int, ViewHolder> holders = new Dictionary<int, ViewHolder>();
