@@ -44,6 +44,8 @@ namespace EmergencyApp
             lstCompletedTrip.SetAdapter(completedTripAdapter);
             completedTripAdapter.ItemClick += (sender, e) =>
             {
+                if (e < 0)
+                    return;
                 var selectedTrip = completedTrips[e];
                 var bundle = new Bundle();
                 bundle.PutString("group_trip", JsonConvert.SerializeObject(selectedTrip));
