@@ -200,16 +200,16 @@ namespace EmergencyApp
         {
             Task.Factory.StartNew(() =>
             {
-                // The list is cleared off the UI thread, and the UI thread is then told to redraw.
-                // Binding while the list is being refilled can still read a changed list.
-                this.filterList.Clear();
+                // Matches are collected off the UI thread into a new list, and filterList is only
+                // replaced on the UI thread, so binding never reads a list being refilled.
+                var result = new List<CustomContact>();
                 ((Android.App.Activity)this.context).RunOnUiThread(() =>
                 {
                     this.NotifyDataSetChanged();
                 });
                 if (string.IsNullOrEmpty(text))
                 {
-                    this.filterList.AddRange(this.contacts);
+                    result.AddRange(this.contacts);
                 }
                 else
                 {
@@ -217,15 +217,16 @@ namespace EmergencyApp
                     {
                         if (tempObj.Name.ToLower().Contains(text.ToLower()))
                         {
-                            this.filterList.Add(tempObj);
+                            result.Add(tempObj);
                         }
                     }
                 }
                 ((Android.App.Activity)this.context).RunOnUiThread(() =>
                 {
-                    // Only a range change is signalled, so the RecyclerView must already hold the
-                    // new count from the earlier full notify.
-                    this.NotifyItemRangeChanged(0, this.filterList.Count);
+                    // A full change is signalled, so the RecyclerView picks up the new count.
+                    this.filterList.Clear();
+                    this.filterList.AddRange(result);
+                    this.NotifyDataSetChanged();
                 });
             });
         }
