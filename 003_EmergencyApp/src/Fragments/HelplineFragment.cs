@@ -114,8 +114,7 @@ namespace EmergencyApp.Fragments
 
         private void UpdateUI()
         {
-            // A null list calls UpdateUI again straight away, with no delay, until the DAO returns
-            // a list.
+            // A null list shows no helplines until a later update finds a list in the DAO.
             var list = HelplineDao.GetItems();//call from database to get helplines
             if (list != null)
             {
@@ -126,7 +125,8 @@ namespace EmergencyApp.Fragments
             }
             else
             {
-                UpdateUI();
+                ListEmergency.Clear();
+                helplineAdapter.NotifyDataSetChanged();
             }
         }
 
