@@ -95,7 +95,16 @@ namespace EmergencyApp
                             lastDateTimeForCommentry = DateTime.Now;
                             string json = JsonConvert.SerializeObject(lastTrackingUpdateModel);
                             var message = new Microsoft.Azure.Devices.Client.Message(Encoding.UTF8.GetBytes(json));
-                            await deviceClient.SendEventAsync(message);
+                            try
+                            {
+                                await deviceClient.SendEventAsync(message);
+                            }
+                            catch (Exception ex)
+                            {
+                                Logger.DebugLog("IOT Exception: " + ex.Message);
+                                isSendIotCalled = false;
+                                return;
+                            }
                             lastTrackingUpdateModel = null;
                             isSendIotCalled = false;
                             SendToIOT();
