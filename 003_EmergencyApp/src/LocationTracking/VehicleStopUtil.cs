@@ -88,7 +88,7 @@ namespace EmergencyApp.LocationTracking
                         }
                         if (list.Count < 3)
                         {
-                            distance /= 1000;
+                            distance = temp.Location.DistanceTo(location) / 1000.0;
                             double speed = distance / (DateTime.Now - temp.Time).TotalHours;
                             list.Add(new LocationSpeed()
                             {
