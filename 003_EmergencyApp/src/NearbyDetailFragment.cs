@@ -164,6 +164,9 @@ namespace EmergencyApp
 
         private void CallGetNearByApi()
         {
+            pageNumber = 0;
+            placeList.Clear();
+            placeGeoPointList.Clear();
             ((LandingActivityNew)Activity).ShowProgressDialog();
             var lastUpdatedTime = SharedPrefsUtils.GetLatestUpdatedLocationTime(Context);
             // A location saved under 5 minutes ago is reused instead of requesting a new fix; e.g.
@@ -224,6 +227,11 @@ namespace EmergencyApp
                              }
                          });
                 }
+            }
+            else
+            {
+                if (activity != null)
+                    activity.RunOnUiThread(() => activity.HideProgressDialog());
             }
         }
 
