@@ -99,9 +99,12 @@ namespace EmergencyApp
             Intent intent = new Intent(ctx, typeof(LandingActivityNew));
             intent.PutExtras(bundle);
             mNotificationManager = (Android.App.NotificationManager)ctx.GetSystemService(Context.NotificationService);
-            // Request code 0 with CancelCurrent means each new alert replaces the previous pending
-            // intent, so older notifications open with the latest extras.
-            PendingIntent contentIntent = PendingIntent.GetActivity(ctx, 0, intent, PendingIntentFlags.CancelCurrent);
+            // A random id keeps notifications from replacing each other, though ids in 1-13000 may
+            // collide.
+            int notId = new Random().Next(1, 13000);
+            // The notification id is the request code, so each alert keeps its own pending
+            // intent and opens with its own extras.
+            PendingIntent contentIntent = PendingIntent.GetActivity(ctx, notId, intent, PendingIntentFlags.CancelCurrent);
             Android.Net.Uri sound = RingtoneManager.GetDefaultUri(RingtoneType.Notification);
             var builder = new NotificationCompat.Builder(ctx)
                        .SetSmallIcon(GetNotificationIcon())
@@ -111,9 +114,6 @@ namespace EmergencyApp
                        .SetContentText(msg);
             builder.SetContentIntent(contentIntent);
             builder.SetAutoCancel(true);
-            // A random id keeps notifications from replacing each other, though ids in 1-13000 may
-            // collide.
-            int notId = new Random().Next(1, 13000);
             // Android O and later drop notifications without a channel; re-creating an existing
             // channel is harmless.
             if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
