@@ -133,6 +133,10 @@ namespace EmergencyApp
 
         private void SetListeners()
         {
+            int lastUnwantedStops = spnUnwantedStops.SelectedItemPosition;
+            int lastDetours = spnDetours.SelectedItemPosition;
+            int lastPeriodicAlerts = spnPeriodicAlerts.SelectedItemPosition;
+
             cbNotificationTracker.Click += delegate
             {
                 if (ConnectivityService.IsConnected)
@@ -190,8 +194,10 @@ namespace EmergencyApp
                 }
             };
 
-            spnUnwantedStops.ItemSelected += delegate
+            spnUnwantedStops.ItemSelected += (sender, e) =>
             {
+                if (e.Position == lastUnwantedStops) return;
+                lastUnwantedStops = e.Position;
                 if (ConnectivityService.IsConnected)
                 {
                     UpdateUserProfile();
@@ -204,8 +210,10 @@ namespace EmergencyApp
                 }
             };
 
-            spnDetours.ItemSelected += delegate
+            spnDetours.ItemSelected += (sender, e) =>
             {
+                if (e.Position == lastDetours) return;
+                lastDetours = e.Position;
                 if (ConnectivityService.IsConnected)
                 {
                     UpdateUserProfile();
@@ -216,8 +224,10 @@ namespace EmergencyApp
                 }
             };
 
-            spnPeriodicAlerts.ItemSelected += delegate
+            spnPeriodicAlerts.ItemSelected += (sender, e) =>
             {
+                if (e.Position == lastPeriodicAlerts) return;
+                lastPeriodicAlerts = e.Position;
                 if (ConnectivityService.IsConnected)
                 {
                     UpdateUserProfile();
@@ -261,8 +271,8 @@ namespace EmergencyApp
             UpdateDropDownValues(spnUnwantedStops, (int)settingProfile["unwantedStopsTime"], false);
             UpdateDropDownValues(spnDetours, (int)settingProfile["detoureDistance"], false);
             UpdateDropDownValues(spnPeriodicAlerts, (int)settingProfile["periodicAlertsInterval"], false);
-            // Listeners are attached only after the stored values are applied, so setting the
-            // checkboxes and spinner positions here does not trigger a profile upload.
+            // Listeners are attached only after the stored values are applied, and spinner events
+            // repeating the applied position are ignored, so this does not trigger a profile upload.
             SetListeners();
         }
 
