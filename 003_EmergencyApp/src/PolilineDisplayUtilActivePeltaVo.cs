@@ -270,14 +270,19 @@ namespace EmergencyApp
 
         /// <summary>
         /// Callback from DirectionListener. Only the first returned trip's path is used; an empty
-        /// path leaves the gap pending so a later call retries it.
+        /// path fills the gap with a straight segment between its end points, so later gaps are
+        /// still requested.
         /// </summary>
         public void OnResult(Activity activity, MapView map, int p0, IList<Com.Galravio.Apis.Routing.Trip> p1, float[] key)
         {
             if (p1 != null)
             {
                 List<PCL.Location> locationList = getLocationListFromGeoPointList(p1[0].Path);
-                if (locationList == null || !locationList.Any()) { return; }
+                if (locationList == null || !locationList.Any())
+                {
+                    addGeopointListInPolylineList(activity, map, key, new List<PCL.Location>());
+                    return;
+                }
                 //save directions list in database
                 string str1 = key[0].ToString() + "," + key[1].ToString();
                 string str2 = key[2].ToString() + "," + key[3].ToString();
