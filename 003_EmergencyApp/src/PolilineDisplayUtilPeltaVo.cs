@@ -237,7 +237,7 @@ namespace EmergencyApp
 
 		public void OnResult(Activity activity, Com.Galravio.MapView map, int p0, IList<Com.Galravio.Apis.Routing.Trip> p1, float[] key)
 		{
-			if (p1 != null)
+			if (p1 != null && p1.Count > 0)
 			{
 				var locationList = getLocationListFromGeoPointList(p1[0].Path);
 				string startPoints = "" + key[0] + "," + key[1];
