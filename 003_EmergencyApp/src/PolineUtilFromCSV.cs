@@ -2,6 +2,7 @@ using System;
 using Android.Locations;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using Android.Content;
 using System.Threading.Tasks;
 using System.IO;
@@ -63,8 +64,8 @@ namespace EmergencyApp
                 // columns 7 and 8 of each comma-separated line.
                 for (int i = 0; i < data.Count() - 1; i++)
                 {
-                    var lat = Convert.ToDouble(data[i].Split(',')[7].Trim());
-                    var lng = Convert.ToDouble(data[i].Split(',')[8].Trim());
+                    var lat = Convert.ToDouble(data[i].Split(',')[7].Trim(), CultureInfo.InvariantCulture);
+                    var lng = Convert.ToDouble(data[i].Split(',')[8].Trim(), CultureInfo.InvariantCulture);
                     updates.Add(new EmergencyApp.PCL.TripLocation { Location = new[] { Convert.ToSingle(lat), Convert.ToSingle(lng) } });
                 }
             }
@@ -211,10 +212,6 @@ namespace EmergencyApp
                         catch
                         {
 
-                        }
-                        finally
-                        {
-                            map = null;
                         }
                     }
                 }
