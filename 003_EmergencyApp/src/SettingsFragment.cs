@@ -220,9 +220,9 @@ namespace EmergencyApp
         /// </summary>
         private void ClearData()
         {
-            ApplicationController applicationController = (ApplicationController)Activity.ApplicationContext;
+            ApplicationController applicationController = (ApplicationController)context.ApplicationContext;
             applicationController.userId = null;
-            SharedPrefsUtils.ClearAll(Activity);
+            SharedPrefsUtils.ClearAll(context);
             DatabaseManager.DeleteTables();
         }
 
