@@ -44,6 +44,7 @@ namespace EmergencyApp {
         private const int RC_SIGN_IN = 7;
         private Context mContext;
         private string linkId;
+        private bool nextStepPosted;
 
         // These are app-defined codes resolved by AppPermission into platform permissions. The
         // whole list is requested in one batch, and the answers arrive in
@@ -95,7 +96,7 @@ namespace EmergencyApp {
                 if (!fullPath.StartsWith("eassist")) {
                     linkId = fullPath.Split(new char[] { '/' }).Last();
                 } else {
-                    string param = Intent.Extras.GetString("param");
+                    string param = Intent.Extras?.GetString("param");
                     linkId = Convert.ToString(param);
                 }
 
@@ -124,6 +125,10 @@ namespace EmergencyApp {
         // The next step runs after a fixed 3000 ms delay, which keeps the start screen visible for
         // that time. The location lookup starts at once, without waiting for the delay.
         private void AfterPermissionCheck() {
+            if (nextStepPosted) {
+                return;
+            }
+            nextStepPosted = true;
             var handler = new Handler();
 
             handler.PostDelayed(() => {
@@ -296,7 +301,7 @@ namespace EmergencyApp {
 
                 SignupRequestModel requestModel = new SignupRequestModel();
 
-                var name = string.Format(user.DisplayName);
+                var name = user.DisplayName;
 
                 if (!TextUtils.IsEmpty(user.DisplayName)) {
 
@@ -340,6 +345,10 @@ namespace EmergencyApp {
                     Alert.Show(this, GetString(Resource.String.CHECK_CONNECTION));
                     FadeInAnimation();
                 }
+            }
+            else {
+                HideProgressDialog();
+                FadeInAnimation();
             }
         }
         #endregion
@@ -504,10 +513,8 @@ namespace EmergencyApp {
                     }
                     else if (mGoogleApiClient != null) {
                         mGoogleApiClient.Connect();
-                        // This call recurses straight after Connect. Connect is asynchronous, so
-                        // the client may still be disconnected, and the method may call itself
-                        // again several times before the connection is made.
-                        GotoMainActivity();
+                        // Connect is asynchronous. The sign-in button shown by NextStep stays
+                        // available, and SignIn connects again if the client is still disconnected.
                     }
                 }
             }
