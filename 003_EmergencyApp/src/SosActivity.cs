@@ -147,7 +147,10 @@ namespace EmergencyApp
                 // receiver, so it has to run on the UI thread.
                 RunOnUiThread(() =>
                 {
-                    SendSms(phoneNumbers, context, name, emergencyMessage, latLong, emergencyContacts);
+                    if (!calledSendSms)
+                    {
+                        SendSms(phoneNumbers, context, name, emergencyMessage, latLong, emergencyContacts);
+                    }
                 }); 
             }
         }
@@ -278,9 +281,12 @@ namespace EmergencyApp
                     LocationManager locationManager = (LocationManager)GetSystemService(Context.LocationService);
                     if (!locationManager.IsProviderEnabled(LocationManager.GpsProvider) && !locationManager.IsProviderEnabled(LocationManager.NetworkProvider))
                     {
-                        SendSms(phoneNumbers, context, name, emergencyMessage, latLong, emergencyContacts);
+                        if (!calledSendSms)
+                        {
+                            SendSms(phoneNumbers, context, name, emergencyMessage, latLong, emergencyContacts);
+                        }
                     }
-                    else
+                    else if (!calledSendSms)
                     {
                         StartSosGpsIntervalTimer();
                     }

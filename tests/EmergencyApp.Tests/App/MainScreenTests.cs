@@ -128,6 +128,18 @@ namespace EmergencyApp.Tests
         }
 
         [Fact]
+        public void SendNowPressedAgainWithLocationOffTextsEachContactOnce()
+        {
+            using var s = new DeviceSession();
+            s.OnboardWithContacts();
+            s.Do("location off");
+            s.Do("tap btnSOS");
+            s.Do("tap btnSendNow");
+            s.Do("tap btnSendNow");
+            Assert.Equal(new[] { "9800000001", "9800000002" }, Phone.Sms.Select(m => m.To).OrderBy(n => n));
+        }
+
+        [Fact]
         public void HelplinesListTheSeededAndServerNumbersAndTappingOneCallsIt()
         {
             using var s = new DeviceSession();
