@@ -61,6 +61,7 @@ namespace EmergencyApp
             // Started on every tick; released in OnPause, after which the countdown cannot restart
             // until the view is created again.
             player = MediaPlayer.Create(Activity, Resource.Raw.crystal);
+            counter = 10;
             DecrementCounterAndDisplay();
 
             return view;
