@@ -56,7 +56,7 @@ namespace EmergencyApp
             // Starts from an empty Trip so the fields below are read from an object even when no
             // "details" argument was passed.
             tripDetail = new Trip();
-            if (bundle.ContainsKey("details"))
+            if (bundle != null && bundle.ContainsKey("details"))
             {
                 tripDetail = JsonConvert.DeserializeObject<Trip>(bundle.GetString("details"));
             }
