@@ -152,7 +152,7 @@ namespace EmergencyApp
         /// <summary>
         /// Shows only trips stored for this trackee that are not the trackee's own trips, oldest
         /// TripDateTime first. Returns the CreatedAt of the last of these, or 0 when there are
-        /// none; when the store is empty the list is cleared without notifying the adapter.
+        /// none; the adapter is notified in either case.
         /// </summary>
         private long OfflineUpdateUI()
         {
@@ -163,8 +163,8 @@ namespace EmergencyApp
             {
                 scheduledTrips.AddRange(currentTrips.OrderBy(o => o.TripDateTime).ToList());
                 lastRefreshedAt = scheduledTrips.Last().CreatedAt;
-                scheduledTripAdapter.NotifyDataSetChanged();
             }
+            scheduledTripAdapter.NotifyDataSetChanged();
 
             return lastRefreshedAt;
         }
