@@ -282,7 +282,7 @@ namespace EmergencyApp
             var htmlContentModel = (DAO.GetFilterItems<HtmlContentModel>(model => model.HtmlType.Equals(type))).FirstOrDefault();
             if (htmlContentModel != null)
             {
-                webView.LoadData(htmlContentModel.HtmlContent, "text/html", "UTF-8");
+                webView.LoadDataWithBaseURL(null, htmlContentModel.HtmlContent, "text/html", "UTF-8", null);
             }
             else
             {
