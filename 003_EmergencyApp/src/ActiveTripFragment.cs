@@ -76,6 +76,8 @@ namespace EmergencyApp
 
         private void ActiveTripAdapterItemClick(object sender, int e)
         {
+            if (e < 0)
+                return;
 
             var bundle = new Bundle();
             // The trip is looked up by adapter position in activeTrips, the same list the adapter

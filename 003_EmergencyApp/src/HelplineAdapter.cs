@@ -55,6 +55,8 @@ namespace EmergencyApp
         /// </summary>
         private void OnViewClick(int position)
         {
+            if (position < 0)
+                return;
             ShareUtils.CallToNumber(context, ListHelpline[position].ContactNo);
         }
     }

@@ -137,6 +137,8 @@ namespace EmergencyApp
 
         public void OnViewDetailClick(int pos)
         {
+            if (pos < 0)
+                return;
             // Remembered so returning from the detail screen scrolls back to this item.
             selPos = pos;
             Trip selectedTrip= historyTrips[pos];

@@ -40,6 +40,8 @@ namespace EmergencyApp
 
         private void OnViewClick(int position)
         {
+            if (position < 0)
+                return;
             ItemClick?.Invoke(this, notifications[position]);
         }
     }

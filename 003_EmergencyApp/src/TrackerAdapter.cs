@@ -130,7 +130,7 @@ namespace EmergencyApp
         /// </summary>
         private void OpenContacts(int pos)
         {
-            if (isEditMode && trackers[pos].IsAddNew)
+            if (isEditMode && pos != RecyclerView.NoPosition && trackers[pos].IsAddNew)
             {
                 mCallback?.OnAddContact();
             }

@@ -221,6 +221,8 @@ namespace EmergencyApp
 
         public void OnViewDetails(int pos)
         {
+            if (pos < 0)
+                return;
             Trip completedTrip = completedTrips[pos];
             Android.OS.Bundle bundle = new Android.OS.Bundle();
             bundle.PutString("details", JsonConvert.SerializeObject(completedTrip));
