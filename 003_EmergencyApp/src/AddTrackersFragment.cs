@@ -608,11 +608,11 @@ namespace EmergencyApp
                        model.IsTrackeeTrip = true;
                        DAO.SaveItem<TripScheduleModel>(model);
 
-                       ((LandingActivityNew)Activity).HideProgressDialog();
                        AppConstants.TripCreatedSuccess = true;
 
                        if ((LandingActivityNew)Activity != null)
                        {
+                           ((LandingActivityNew)Activity).HideProgressDialog();
                            ((LandingActivityNew)Activity).SetTripAlarm();
                            ((LandingActivityNew)Activity).OnBackPressed();
                        }
