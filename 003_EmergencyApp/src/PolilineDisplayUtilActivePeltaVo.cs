@@ -275,7 +275,7 @@ namespace EmergencyApp
         /// </summary>
         public void OnResult(Activity activity, MapView map, int p0, IList<Com.Galravio.Apis.Routing.Trip> p1, float[] key)
         {
-            if (p1 != null)
+            if (p1 != null && p1.Count > 0)
             {
                 List<PCL.Location> locationList = getLocationListFromGeoPointList(p1[0].Path);
                 if (locationList == null || !locationList.Any())

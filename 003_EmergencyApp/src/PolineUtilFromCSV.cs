@@ -240,7 +240,7 @@ namespace EmergencyApp
 
         public void OnResult(Activity activity, MapView map, int p0, IList<Com.Galravio.Apis.Routing.Trip> p1, float[] key)
         {
-            if (p1 != null)
+            if (p1 != null && p1.Count > 0)
             {
                 // Only the first returned trip's path is used.
                 var locationList = getLocationListFromGeoPointList(p1[0].Path);
