@@ -5,7 +5,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 5: the main screen — emergency contacts, home map, SOS, helplines, nearby, bottom menu.</summary>
+    /// <summary>The main screen — emergency contacts, home map, SOS, helplines, nearby, bottom menu.</summary>
     public class MainScreenTests
     {
         [Fact]

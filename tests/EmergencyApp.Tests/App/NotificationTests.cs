@@ -14,7 +14,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 9: push messages, the notification list and the push token.</summary>
+    /// <summary>Push messages, the notification list and the push token.</summary>
     public class NotificationTests
     {
         [Fact]

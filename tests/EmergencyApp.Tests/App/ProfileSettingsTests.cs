@@ -6,7 +6,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 9: notification settings, profile, photo, phone numbers and the settings menu.</summary>
+    /// <summary>Notification settings, profile, photo, phone numbers and the settings menu.</summary>
     public class ProfileSettingsTests
     {
         static Backend.User Me(DeviceSession s) => s.Backend.Store.Users.Values.Single(u => u.Email == "ana@example.com");

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 4: the app's start — tour, Google sign-in, terms, OTP, returning user, expired session, trip link.</summary>
+    /// <summary>The app's start — tour, Google sign-in, terms, OTP, returning user, expired session, trip link.</summary>
     public class StartTests
     {
         [Fact]

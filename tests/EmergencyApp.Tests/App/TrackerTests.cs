@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 8: the trips of the people the user tracks — active, live detail, scheduled, completed.</summary>
+    /// <summary>The trips of the people the user tracks — active, live detail, scheduled, completed.</summary>
     public class TrackerTests
     {
         const string MyNumber = "9800000009";

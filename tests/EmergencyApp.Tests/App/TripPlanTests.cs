@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 6: planning trips — one-time and weekday trips, the screen's checks, place search, reminder and scheduled start, reschedule, trackers.</summary>
+    /// <summary>Planning trips — one-time and weekday trips, the screen's checks, place search, reminder and scheduled start, reschedule, trackers.</summary>
     public class TripPlanTests
     {
         static readonly CultureInfo En = CultureInfo.InvariantCulture;

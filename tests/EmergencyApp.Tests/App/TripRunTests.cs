@@ -11,7 +11,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 7: a trip in progress — start now, track, stop, discard, history, the widget, a trip started by its schedule.</summary>
+    /// <summary>A trip in progress — start now, track, stop, discard, history, the widget, a trip started by its schedule.</summary>
     public class TripRunTests
     {
         internal static Backend.Trip RunningTrip(DeviceSession s) =>

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace EmergencyApp.Tests
 {
-    /// <summary>Issue 10: the vehicle connection — connection icon, the vehicle's position, service death, the vehicle side of a trip.</summary>
+    /// <summary>The vehicle connection — connection icon, the vehicle's position, service death, the vehicle side of a trip.</summary>
     public class VehicleTests : IDisposable
     {
         const string Rmc = "$GPRMC,123519,A,4807.038,N,01131.000,E,022.4,084.4,230394,003.1,W*6A";
