@@ -313,7 +313,7 @@ namespace EmergencyApp
             }
             else if (trackers.Count > 6)
             {
-                Toast.MakeText(Activity, String.Format(GetString(Resource.String.maxTrackersError), 5), ToastLength.Short).Show();
+                Toast.MakeText(Activity, String.Format(GetString(Resource.String.maxTrackersError), Constants.MAX_TRACKERS), ToastLength.Short).Show();
                 return false;
             }
             else
@@ -362,9 +362,9 @@ namespace EmergencyApp
                 isOnAddcontactclicked = true;
                 // More than five items means five contacts plus the add cell, which is already the
                 // limit.
-                if (trackers.Count > 5)
+                if (trackers.Count > Constants.MAX_TRACKERS)
                 {
-                    Toast.MakeText(Activity, String.Format(GetString(Resource.String.maxTrackersError), 5), ToastLength.Short).Show();
+                    Toast.MakeText(Activity, String.Format(GetString(Resource.String.maxTrackersError), Constants.MAX_TRACKERS), ToastLength.Short).Show();
                     return;
                 }
 
@@ -377,7 +377,7 @@ namespace EmergencyApp
                 {
                     intent.PutExtras(bundle);
                 }
-                ((LandingActivityNew)Activity).StartActivityForResult(intent, 102);
+                ((LandingActivityNew)Activity).StartActivityForResult(intent, AppConstants.AddTrackerRequestCode);
 
             }
 
@@ -394,7 +394,7 @@ namespace EmergencyApp
                 return;
             }
 
-            if (requestCode == 102)
+            if (requestCode == AppConstants.AddTrackerRequestCode)
             {
                 List<CustomContact> contactList = JsonConvert.DeserializeObject<List<CustomContact>>(data.GetStringExtra("Contacts"));
                 // The picker returns the full selection, so it replaces every contact cell instead
@@ -521,7 +521,7 @@ namespace EmergencyApp
             }
             else if (trackers.Count > 6)
             {
-                Toast.MakeText(Activity, String.Format(GetString(Resource.String.maxTrackersError), 5), ToastLength.Short).Show();
+                Toast.MakeText(Activity, String.Format(GetString(Resource.String.maxTrackersError), Constants.MAX_TRACKERS), ToastLength.Short).Show();
             }
             else
             {

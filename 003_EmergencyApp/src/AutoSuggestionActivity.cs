@@ -93,7 +93,7 @@ namespace EmergencyApp
 			   if (mMapView != null)
 			   {
 				   mMapView.SetCenter(new GeoPoint(obj.Latitude, obj.Longitude));
-				   mMapView.SetZoom(17);
+				   mMapView.SetZoom(AppConstants.MapZoomLevel);
 			   }
 		   });
 

@@ -120,9 +120,9 @@ namespace EmergencyApp
                 Toast.MakeText(this, GetString(Resource.String.select_one_contact), ToastLength.Short).Show();
                 return;
             }
-            else if (selectedContacts.Count > 5)
+            else if (selectedContacts.Count > AppConstants.MaxContactLimit)
             {
-                Toast.MakeText(this, string.Format(GetString(Resource.String.Tracker_Add_Max_Select_Number), 5), ToastLength.Short).Show();
+                Toast.MakeText(this, string.Format(GetString(Resource.String.Tracker_Add_Max_Select_Number), AppConstants.MaxContactLimit), ToastLength.Short).Show();
                 return;
             }
             string contactJson = JsonConvert.SerializeObject(selectedContacts);
@@ -217,9 +217,9 @@ namespace EmergencyApp
         /// </summary>
         public bool AddToSelectedList(string contactNumber)
         {
-            if (selectedContacts.Count >= 5)
+            if (selectedContacts.Count >= AppConstants.MaxContactLimit)
             {
-                Toast.MakeText(this, string.Format(GetString(Resource.String.Tracker_Add_Max_Select_Number), 5), ToastLength.Short).Show();
+                Toast.MakeText(this, string.Format(GetString(Resource.String.Tracker_Add_Max_Select_Number), AppConstants.MaxContactLimit), ToastLength.Short).Show();
                 return false;
             }
             if (!selectedContacts.Any(contatct => StringUtils.GetPlainMobileNumber(contatct.Number.Replace(" ", "").Trim()).Equals(contactNumber)))

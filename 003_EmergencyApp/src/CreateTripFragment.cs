@@ -360,7 +360,7 @@ namespace EmergencyApp
             etSourceLocation.Click += (a, b) =>
             {
                 var builder = new PlacePicker.IntentBuilder();
-                ((LandingActivityNew)Activity).StartActivityForResult(new Intent(Activity, typeof(AutoSuggestionActivity)), 1000);
+                ((LandingActivityNew)Activity).StartActivityForResult(new Intent(Activity, typeof(AutoSuggestionActivity)), AppConstants.SourcePlacePickerRequest);
             };
 
             etDestinationLocation.Click += (a, b) =>
@@ -369,7 +369,7 @@ namespace EmergencyApp
                 if (!TextUtils.IsEmpty(etSourceLocation.Text) && (tripScheduleModel.StartLocation != null))
                 {
                     var builder = new PlacePicker.IntentBuilder();
-                    ((LandingActivityNew)Activity).StartActivityForResult(new Intent(Activity, typeof(AutoSuggestionActivity)), 10001);
+                    ((LandingActivityNew)Activity).StartActivityForResult(new Intent(Activity, typeof(AutoSuggestionActivity)), AppConstants.DestinationPlacePickerRequest);
                 }
                 else
                     Alert.Show(Activity, GetString(Resource.String.pls_select_source_location));
@@ -867,7 +867,7 @@ namespace EmergencyApp
         {
             // 1000 is the start-place request and 10001 the destination request. These codes must
             // match the StartActivityForResult calls in SetListeners.
-            if (requestCode == 1000 && resultCode == Result.Ok)
+            if (requestCode == AppConstants.SourcePlacePickerRequest && resultCode == Result.Ok)
             {
                 string address = data.GetStringExtra("Address");
                 float lat = (float)data.GetDoubleExtra("Lattitude", -1);
@@ -882,7 +882,7 @@ namespace EmergencyApp
                 GetPlaceFromPicker(address, f, true);
             }
 
-            if (requestCode == 10001 && resultCode == Result.Ok)
+            if (requestCode == AppConstants.DestinationPlacePickerRequest && resultCode == Result.Ok)
             {
                 string address = data.GetStringExtra("Address");
                 float lat = (float)data.GetDoubleExtra("Lattitude", -1);
@@ -895,7 +895,7 @@ namespace EmergencyApp
                 GetPlaceFromPicker(address, f, false);
             }
 
-            if (requestCode == 10002 && resultCode == Result.Ok && (LandingActivityNew)Activity != null)
+            if (requestCode == AppConstants.CreateTripAddTrackers && resultCode == Result.Ok && (LandingActivityNew)Activity != null)
             {
                 ((LandingActivityNew)Activity).OnBackPressed();
             }

@@ -98,7 +98,7 @@ namespace EmergencyApp
                 this.tripInstanceId = tripInstanceId;
                 polylineOptions = new PathOverlay(context)
                 {
-                    Color = 0x66000000,
+                    Color = AppConstants.PolylineColor,
                     Width = (10.0f)
                 };
                 listOfGeoPoint = new List<GeoPoint>();
@@ -122,7 +122,7 @@ namespace EmergencyApp
                     ActiveTripLocationUpdate locationUpdate = updates[i];
                     // Example: two fixes 200 m apart close the current grey run and insert a gap
                     // segment between them; at 150 m or less the point just extends the run.
-                    if (distance(lastLocation[0], lastLocation[1], locationUpdate.Location[0], locationUpdate.Location[1], 'm') > 150)
+                    if (distance(lastLocation[0], lastLocation[1], locationUpdate.Location[0], locationUpdate.Location[1], 'm') > AppConstants.MinDistanceRoute)
                     {
                         //Polyline finished
                         float[] key = { (float)listOfGeoPoint.First().Latitude, (float)listOfGeoPoint.First().Longitude, lastLocation[0], lastLocation[1] };
@@ -156,7 +156,7 @@ namespace EmergencyApp
                         //Make new polyon for local trip
                         polylineOptions = new PathOverlay(context)
                         {
-                            Color = 0x66000000,
+                            Color = AppConstants.PolylineColor,
                             Width = (10.0f)
                         };
                         listOfGeoPoint = new List<GeoPoint>();
@@ -229,7 +229,7 @@ namespace EmergencyApp
                         // jumps to street level; after that the user's zoom is kept.
                         if (map.ZoomLevel <= 5)
                         {
-                            map.SetZoom(17);
+                            map.SetZoom(AppConstants.MapZoomLevel);
                         }
                         map.SetCenter(polylineOptions.Points.Last());
 

@@ -68,7 +68,7 @@ namespace EmergencyApp
 				for (int i = locationGpsCount; i < updateLocationList.Count; i++)
 				{
 					TrackingUpdate update = updateLocationList[i];
-					if (distance(lastLocation[0], lastLocation[1], update.Location[0], update.Location[1], 'm') > 150)
+					if (distance(lastLocation[0], lastLocation[1], update.Location[0], update.Location[1], 'm') > AppConstants.MinDistanceRoute)
 					{						
 						//Adding polyline option for calling the direction api
 						PathOverlay currentPolyline = getPolyline(context, Android.Graphics.Color.Argb(102, 0, 0, 0).ToArgb());
@@ -189,7 +189,7 @@ namespace EmergencyApp
 						List<GeoPoint> boundingPoints = new List<GeoPoint>();
 						boundingPoints.Add(polylineOptions.Points.Last());
 						map.SetBounds(boundingPoints);
-						map.SetZoom(17);
+						map.SetZoom(AppConstants.MapZoomLevel);
 					}
 					else {
 						map.SetCenter(polylineOptions.Points.Last());

@@ -97,7 +97,7 @@ namespace EmergencyApp
                         // A jump of more than 150 m closes the current black segment. The gap is
                         // then stored as a red straight line, or as a cached route, and a new
                         // black segment starts at the current point.
-                        if (Distance(lastLocation[0], lastLocation[1], item.Location[0], item.Location[1], 'm') > 150)
+                        if (Distance(lastLocation[0], lastLocation[1], item.Location[0], item.Location[1], 'm') > AppConstants.MinDistanceRoute)
                         {
                             // The first point is always added to listOfGeoPoint before any gap can
                             // be found, because lastLocation starts as that same point and its

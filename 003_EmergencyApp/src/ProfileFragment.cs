@@ -303,13 +303,13 @@ namespace EmergencyApp
                 // The camera saves the full image to this URI instead of returning a thumbnail in
                 // the result.
                 cameraIntent.PutExtra(MediaStore.ExtraOutput, coverImageUri);
-                (((LandingActivityNew)mContext) as Activity).StartActivityForResult(cameraIntent, 300);
+                (((LandingActivityNew)mContext) as Activity).StartActivityForResult(cameraIntent, AppConstants.CameraActivityCode);
         }
 
         void FireGalleryIntent()
         {
             Intent galleryIntent = new Intent(Intent.ActionPick, MediaStore.Images.Media.ExternalContentUri);
-            (((LandingActivityNew)mContext) as Activity).StartActivityForResult(galleryIntent, 200);
+            (((LandingActivityNew)mContext) as Activity).StartActivityForResult(galleryIntent, AppConstants.GalleryActivityCode);
         }
 
         void CloseDialog()
@@ -432,7 +432,7 @@ namespace EmergencyApp
             byte[] profileByteArray = new byte[] { };
             // A crop result is uploaded first. The preview is replaced only once the upload
             // returns a URL, so the image shown matches what was stored.
-            if (requestCode == 101 && resultCode == Result.Ok)
+            if (requestCode == AppConstants.CropResultCode && resultCode == Result.Ok)
             {
                 profileByteArray = data.Extras.GetByteArray("cropped_image");
                 Android.Graphics.Bitmap bitmap = Android.Graphics.BitmapFactory.DecodeByteArray(profileByteArray, 0, profileByteArray.Length);
@@ -450,16 +450,16 @@ namespace EmergencyApp
                     Alert.Show(((AbstractActivity)Activity), "Something went wrong uploading your picture, try again!").SetCancelable(false);
                 }
             }
-            else if (requestCode == 300 && resultCode == Result.Ok)
+            else if (requestCode == AppConstants.CameraActivityCode && resultCode == Result.Ok)
             {
                 // The camera wrote into the file named by coverImageUri. That field must still
                 // hold the URI set in FireCameraIntent, because this result carries no data of its
                 // own.
                 Intent intent = new Intent(Activity, typeof(CropImageActivity));
                 intent.SetData(coverImageUri);
-                Activity.StartActivityForResult(intent, 101);
+                Activity.StartActivityForResult(intent, AppConstants.CropResultCode);
             }
-            else if (requestCode == 200 && resultCode == Result.Ok && null != data)
+            else if (requestCode == AppConstants.GalleryActivityCode && resultCode == Result.Ok && null != data)
             {
 
                 Android.Net.Uri photoPath = data.Data;
@@ -467,7 +467,7 @@ namespace EmergencyApp
                 {
                     Intent intent = new Intent(Activity, typeof(CropImageActivity));
                     intent.SetData(photoPath);
-                    Activity.StartActivityForResult(intent, 101);
+                    Activity.StartActivityForResult(intent, AppConstants.CropResultCode);
                 }
                 catch
                 {

@@ -113,7 +113,7 @@ namespace EmergencyApp
         {
             if (sosGpsIntervalTimer != null)
                 return;
-            sosGpsIntervalTimer = new System.Timers.Timer(2000);
+            sosGpsIntervalTimer = new System.Timers.Timer(PCL.ApiConstants.SosGpsInterval);
             sosGpsIntervalTimer.Elapsed += (object sender, ElapsedEventArgs e) => SosGpsIntervalElapsed(sender, e);
             sosGpsIntervalTimer.Start();
         }

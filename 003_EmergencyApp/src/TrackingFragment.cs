@@ -351,7 +351,7 @@ namespace EmergencyApp
                 // The center is set 100 ms later, after the zoom change, so the zoom does not
                 // shift it.
                 new Handler().PostDelayed(() => map?.SetCenter(geoPoint), 100);
-				map.SetZoom(17);
+				map.SetZoom(AppConstants.MapZoomLevel);
 			}
 		}
 
@@ -380,7 +380,7 @@ namespace EmergencyApp
 
 				// The add row appears only below five contacts, which limits selection to five
 				// trackers.
-				if (trackersForTrip.Count < 5) {
+				if (trackersForTrip.Count < Constants.MAX_TRACKERS) {
 					trackersForTrip.Add (addNewContact);
 				}
 
@@ -472,7 +472,7 @@ namespace EmergencyApp
 		{
 			base.OnActivityResult (requestCode, resultCode, data);
 			// 103 is the request code passed to ContactsActivity in OnAddNewClick.
-			if (requestCode == 103) {
+			if (requestCode == AppConstants.AddTrackerTripRequestCode) {
 				if (data != null) {
 
 					List<CustomContact> selectedContacts = JsonConvert.DeserializeObject<List<CustomContact>>(data.GetStringExtra("Contacts"));
@@ -551,7 +551,7 @@ namespace EmergencyApp
 				new GeoPoint(latitude, longitude)
 			);
 
-			map.SetZoom(17);
+			map.SetZoom(AppConstants.MapZoomLevel);
 		}
 
 		async System.Threading.Tasks.Task StartTrip (List<Tracker> tripInstanceTrackers)
@@ -695,7 +695,7 @@ namespace EmergencyApp
                 // Already chosen trackers, without the add row, are passed so the picker can mark
                 // them.
                 bundle.PutString ("selected_contacts", JsonConvert.SerializeObject(trackersForTrip.Where(tracker => !tracker.IsAddNew)));
-				GoToActivityForResult (Activity, typeof(ContactsActivity), bundle, 103);
+				GoToActivityForResult (Activity, typeof(ContactsActivity), bundle, AppConstants.AddTrackerTripRequestCode);
 			}
 		}
 

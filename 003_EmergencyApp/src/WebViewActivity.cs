@@ -174,10 +174,10 @@ namespace EmergencyApp
             switch (type)
             {
                 //Terms And Conditions
-                case 1:
+                case (int)AppConstants.WebViewContent.TermsCondition:
                 // Types 1 and 4 both show the terms, but only type 1 shows the accept controls in
                 // PageLoadedCallBack.
-                case 4:
+                case (int)AppConstants.WebViewContent.TermsConditionViewOnly:
                     txtTitle.SetText(Resource.String.app_tnc_caption);
                     if (PCL.ConnectivityService.IsConnected)
                     {
@@ -194,12 +194,12 @@ namespace EmergencyApp
                     }
                     break;
                 //AboutUs
-                case 2:
+                case (int)AppConstants.WebViewContent.AboutApp:
                     txtTitle.SetText(Resource.String.about_us_caption);
                     webView.LoadUrl("http://www.vehiclemaker.example/about-us/company-profile");
                     break;
                 //FAQ
-                case 3:
+                case (int)AppConstants.WebViewContent.FAQ:
                     txtTitle.SetText(Resource.String.faqs_caption);
                     webView.LoadUrl(AppConstants.FaqUrl);
                     break;
@@ -215,7 +215,7 @@ namespace EmergencyApp
         private void PageLoadedCallBack(string url)
         {
             HideProgressDialog();
-            if (webContentType == 1)
+            if (webContentType == (int)AppConstants.WebViewContent.TermsCondition)
             {
                 lnLowerViews.Visibility = ViewStates.Visible;
             }
