@@ -505,7 +505,7 @@ namespace EmergencyApp
                             if (lastUpdate != null)
                             {
                                 // Values outside 0–4 leave the previous signal icon in place.
-                                var v = int.Parse(lastUpdate.SignalStrength.ToString());
+                                var v = lastUpdate.SignalStrength;
                                 if (v == 0)
                                 {
                                     imgWifi.SetImageResource(Resource.Drawable.wifi_0);

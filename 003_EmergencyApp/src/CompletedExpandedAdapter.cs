@@ -25,7 +25,7 @@ namespace EmergencyApp
         {
             this.context = context;
             this.trips = trips;
-            mCallback = callback as CompletedExpandedAdapter.ICallbackInterface;
+            mCallback = callback;
         }
 
 		public override int ItemCount

@@ -37,7 +37,7 @@ namespace EmergencyApp
             this.trips = trips;
             try
             {
-                mCallback = context as HistoryFragment;
+                mCallback = context;
             }
             catch (Exception ex)
             {

@@ -67,7 +67,7 @@ namespace EmergencyApp
             var view = inflater.Inflate(Resource.Layout.profile, container, false);
             SetToolBar(view);
             InitUI(view);
-            if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.M)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
                 AppPermission.RequestPermissionList(Activity, permissionList,
                      126);
@@ -93,7 +93,7 @@ namespace EmergencyApp
 
         void CheckPermission()
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.M)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
             {
                 AppPermission.RequestPermissionList(Activity, permissionList,
                      126);
@@ -236,7 +236,7 @@ namespace EmergencyApp
                 // the ones added to options above.
                 if (options[args.Which] == "Take Photo")
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.M)
+                    if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                     {
                         bool isPermissionGranted = AppPermission.RequestPermissionList(Activity, permissionList,
                      126);
@@ -256,7 +256,7 @@ namespace EmergencyApp
                 }
                 else if (options[args.Which] == "Choose from Gallery")
                 {
-                    if ((int)Android.OS.Build.VERSION.SdkInt >= (int)Android.OS.BuildVersionCodes.M)
+                    if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                     {
                         bool isPermissionGranted = AppPermission.RequestPermissionList(Activity, permissionList,
                      126);
@@ -292,7 +292,7 @@ namespace EmergencyApp
                 // another app raise FileUriExposedException, so a FileProvider content URI is used
                 // instead. The authority must match the provider declared as package name +
                 // ".provider".
-                if ((int)Android.OS.Build.VERSION.SdkInt < 24)
+                if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.N)
                 {
                 coverImageUri = Android.Net.Uri.FromFile(GetFileName("profile"));
                 }
@@ -303,13 +303,13 @@ namespace EmergencyApp
                 // The camera saves the full image to this URI instead of returning a thumbnail in
                 // the result.
                 cameraIntent.PutExtra(MediaStore.ExtraOutput, coverImageUri);
-                (((LandingActivityNew)mContext) as Activity).StartActivityForResult(cameraIntent, AppConstants.CameraActivityCode);
+                ((LandingActivityNew)mContext).StartActivityForResult(cameraIntent, AppConstants.CameraActivityCode);
         }
 
         void FireGalleryIntent()
         {
             Intent galleryIntent = new Intent(Intent.ActionPick, MediaStore.Images.Media.ExternalContentUri);
-            (((LandingActivityNew)mContext) as Activity).StartActivityForResult(galleryIntent, AppConstants.GalleryActivityCode);
+            ((LandingActivityNew)mContext).StartActivityForResult(galleryIntent, AppConstants.GalleryActivityCode);
         }
 
         void CloseDialog()
@@ -487,7 +487,7 @@ namespace EmergencyApp
 
         public string GetRealPathFromURI(Android.Net.Uri uri)
         {
-            ICursor cursor = ((LandingActivityNew)((LandingActivityNew)Activity)).ContentResolver.Query(uri, null, null, null, null);
+            ICursor cursor = ((LandingActivityNew)Activity).ContentResolver.Query(uri, null, null, null, null);
             cursor.MoveToFirst();
             int idx = cursor.GetColumnIndex(MediaStore.Images.ImageColumns.Data);
             return cursor.GetString(idx);

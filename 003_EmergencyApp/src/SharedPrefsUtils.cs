@@ -140,7 +140,7 @@ namespace EmergencyApp
         {
             // Stored as float, so coordinates lose precision beyond roughly 7 significant digits.
             // The string round-trip follows the current culture's number format.
-            var latitudeValue = GetSharedPrefs(mContext).GetFloat("latitude", float.Parse("0"));
+            var latitudeValue = GetSharedPrefs(mContext).GetFloat("latitude", 0f);
             return double.Parse(latitudeValue.ToString());
         }
 
@@ -155,7 +155,7 @@ namespace EmergencyApp
 
         public static double GetLongitude(Context mContext)
         {
-            var longitudeValue = GetSharedPrefs(mContext).GetFloat("longitude", float.Parse("0"));
+            var longitudeValue = GetSharedPrefs(mContext).GetFloat("longitude", 0f);
             return double.Parse(longitudeValue.ToString());
         }
 

@@ -76,7 +76,7 @@ namespace EmergencyApp {
                 // EnableAutoManage ties connect and disconnect to this activity's lifecycle.
                 // Failures that cannot be resolved are reported to OnConnectionFailed on this same
                 // instance.
-                mGoogleApiClient = new GoogleApiClient.Builder((Context)this)
+                mGoogleApiClient = new GoogleApiClient.Builder(this)
                                    .EnableAutoManage(this, this)
                                    .AddApi(Android.Gms.Auth.Api.Auth.GOOGLE_SIGN_IN_API, gso).AddConnectionCallbacks(this).AddOnConnectionFailedListener(this).Build();
             }
@@ -96,8 +96,7 @@ namespace EmergencyApp {
                 if (!fullPath.StartsWith("eassist")) {
                     linkId = fullPath.Split(new char[] { '/' }).Last();
                 } else {
-                    string param = Intent.Extras?.GetString("param");
-                    linkId = Convert.ToString(param);
+                    linkId = Intent.Extras?.GetString("param");
                 }
 
 
@@ -281,12 +280,12 @@ namespace EmergencyApp {
 			// sign-in case below, which shows the button again.
 			btnSignIn.Visibility = ViewStates.Gone;
 
-			if (requestCode == RC_SIGN_IN && resultCode == (Result)Android.App.Result.Ok) {
+			if (requestCode == RC_SIGN_IN && resultCode == Result.Ok) {
 				GoogleSignInResult result = Android.Gms.Auth.Api.Auth.GoogleSignInApi.GetSignInResultFromIntent(data);
 				ShowProgressDialog();
 				HandleSignInResult(result);
 			}
-			else if (requestCode == 7 && resultCode == (Result)Android.App.Result.Canceled) {
+			else if (requestCode == RC_SIGN_IN && resultCode == Result.Canceled) {
 				FadeInAnimation();
 			}
 		}

@@ -186,8 +186,7 @@ namespace EmergencyApp
                             // the callback runs only when unzipping reports success.
                             string zipFilePath = filePath + "/" + tripId + ".zip";
                             System.IO.File.WriteAllBytes(zipFilePath, e.Result);
-                            bool b = ZipUtil.unzip(zipFilePath, csvFilePath);
-                            if (b == true)
+                            if (ZipUtil.unzip(zipFilePath, csvFilePath))
                             {
                                 onCompleteDownload();
                             }

@@ -55,7 +55,7 @@ namespace EmergencyApp
             scheduledTripAdapter = new ScheduleExpandedAdapter(this, scheduledTrips);
             layoutManager = new EmergencyLinearLayoutManager(Activity);
             lstScheduledTrip.SetLayoutManager(layoutManager);
-            lstScheduledTrip.SetAdapter((RecyclerView.Adapter)scheduledTripAdapter);
+            lstScheduledTrip.SetAdapter(scheduledTripAdapter);
             lstScheduledTrip.AddItemDecoration(new SpacesItemDecoration(24));
             // Not awaited. Cached trips are shown at once, then the list refreshes when the server
             // call returns.

@@ -84,8 +84,7 @@ namespace EmergencyApp.Adapter
                     var items = new ArrayList();
                     foreach (var address in suggestions)
                     {
-                        var item = address;
-                        items.Add(item);
+                        items.Add(address);
                     }
                     filterResults.Values = items;
                     filterResults.Count = items.Size();
