@@ -31,7 +31,7 @@ namespace EmergencyApp
             // unregistered in OnDestroy.
             if (localCnsConnectionChangeReceiver == null)
             {
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             }
 
             // A local broadcast, so only this app's own senders can reach the receiver.
@@ -41,7 +41,7 @@ namespace EmergencyApp
         /// <summary>
         /// Update CNS connection status based on cns connection broadcast
         /// </summary>
-        void afterLocationChanged()
+        void updateConnectionIcon()
         {
             // The header icon exists only after SetMyActionBar has run, so broadcasts that arrive
             // earlier are ignored.
@@ -75,7 +75,7 @@ namespace EmergencyApp
             imgConnectNext = headerView.FindViewById<ImageView>(Resource.Id.imgConnectNext);
             // Sets the icon from the stored state straight away instead of waiting for the next
             // broadcast.
-            afterLocationChanged();
+            updateConnectionIcon();
             
             return actionBar;
         }

@@ -175,11 +175,11 @@ namespace EmergencyApp
             if (localCnsConnectionChangeReceiver == null)
             {
                 // The same receiver is kept for the fragment's life and reused on each resume.
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             }
             // Broadcasts sent while paused are not received, so the icon is refreshed from the
             // saved preference before registering.
-            afterLocationChanged();
+            updateConnectionIcon();
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver,
                 new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
         }
@@ -202,7 +202,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        private void afterLocationChanged()
+        private void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

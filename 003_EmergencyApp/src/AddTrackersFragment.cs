@@ -146,10 +146,10 @@ namespace EmergencyApp
             if (localCnsConnectionChangeReceiver == null) 
             {
                 localCnsConnectionChangeReceiver =
-                    new EmergencyApp.LocationTracking.LocalCnsConnectionChangeBroadcastReceiver(AfterLocationChanged);
+                    new EmergencyApp.LocationTracking.LocalCnsConnectionChangeBroadcastReceiver(UpdateConnectionIcon);
             }
 
-            AfterLocationChanged();
+            UpdateConnectionIcon();
 
             // Register receiver
             Android.Support.V4.Content.LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(
@@ -173,7 +173,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        private void AfterLocationChanged() 
+        private void UpdateConnectionIcon() 
         {
             if (imgConnectNext != null) 
             {

@@ -192,9 +192,9 @@ namespace EmergencyApp
             base.OnResume();
             if (localCnsConnectionChangeReceiver == null)
             {
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             }
-            afterLocationChanged();
+            updateConnectionIcon();
             // A matching unregister call is in OnPause. The icon state is refreshed here first, so
             // changes made while paused are shown.
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
@@ -216,7 +216,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        void afterLocationChanged()
+        void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

@@ -51,8 +51,8 @@ namespace EmergencyApp
             }
             UpdateUI();
             if (localCnsConnectionChangeReceiver == null)
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
-            afterLocationChanged();
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
+            updateConnectionIcon();
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
            
         }
@@ -67,7 +67,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        void afterLocationChanged()
+        void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

@@ -105,11 +105,11 @@ namespace EmergencyApp
             {
                 //Register receiver only first time and reuse it on resume
                 localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(
-                  new Action(afterLocationChanged));
+                  new Action(updateConnectionIcon));
             }
 
             //Update start and stop Icon state
-            afterLocationChanged();
+            updateConnectionIcon();
 
             //Registering receiver
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(
@@ -134,7 +134,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        private void afterLocationChanged()
+        private void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

@@ -54,10 +54,10 @@ namespace EmergencyApp
         {
             base.OnResume();
             if (localCnsConnectionChangeReceiver == null)
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             // Refreshed before registering so the indicator is correct on resume even if no
             // connection-change broadcast arrives while paused.
-            afterLocationChanged();
+            updateConnectionIcon();
             // Registered on every resume and unregistered on every pause, so the receiver only
             // updates the icon while this screen is in the foreground.
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
@@ -75,7 +75,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        void afterLocationChanged()
+        void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

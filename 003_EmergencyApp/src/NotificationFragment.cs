@@ -61,11 +61,11 @@ namespace EmergencyApp
             if (localCnsConnectionChangeReceiver == null) 
             {
                 localCnsConnectionChangeReceiver =
-                    new EmergencyApp.LocationTracking.LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                    new EmergencyApp.LocationTracking.LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             }
 
             // Sets the connection icon at once instead of waiting for the next broadcast.
-            afterLocationChanged();
+            updateConnectionIcon();
 
             // Register receiver
             Android.Support.V4.Content.LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(
@@ -91,7 +91,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        private void afterLocationChanged() 
+        private void updateConnectionIcon() 
         {
             if (imgConnectNext != null) 
             {

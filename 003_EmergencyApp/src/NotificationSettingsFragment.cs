@@ -76,11 +76,11 @@ namespace EmergencyApp
             {
                 //Register receiver only first time and reuse it on resume
                 localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(
-                  new Action(afterLocationChanged));
+                  new Action(updateConnectionIcon));
             }
 
             //Update start and stop Icon state
-            afterLocationChanged();
+            updateConnectionIcon();
 
             //Registering receiver
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(
@@ -111,7 +111,7 @@ namespace EmergencyApp
         /// Reflects the shared connection flag in the icon's selected state; called on resume and
         /// whenever the broadcast arrives.
         /// </summary>
-        private void afterLocationChanged()
+        private void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

@@ -148,10 +148,10 @@ namespace EmergencyApp
             // The receiver is created once and reused across resumes. Only its registration
             // follows OnResume and OnPause.
             if (localCnsConnectionChangeReceiver == null)
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             // Connection changes broadcast while the screen was paused are not received, so the
             // indicator is refreshed from stored state before listening again.
-            afterLocationChanged();
+            updateConnectionIcon();
             LocalBroadcastManager.GetInstance(Activity)
                 .RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
         }
@@ -173,7 +173,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        private void afterLocationChanged()
+        private void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

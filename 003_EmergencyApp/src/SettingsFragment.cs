@@ -79,8 +79,8 @@ namespace EmergencyApp
         {
             base.OnResume();
             if (localCnsConnectionChangeReceiver == null)
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
-            afterLocationChanged();
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
+            updateConnectionIcon();
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
         }
 
@@ -95,7 +95,7 @@ namespace EmergencyApp
         }
 
 
-        void afterLocationChanged()
+        void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

@@ -96,10 +96,10 @@ namespace EmergencyApp
             {
                 // Created once and reused so OnPause unregisters the same instance that was
                 // registered.
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             }
             // Refreshes the indicator now, since broadcasts sent while paused were not received.
-            afterLocationChanged();
+            updateConnectionIcon();
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
         }
 
@@ -130,7 +130,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        void afterLocationChanged()
+        void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

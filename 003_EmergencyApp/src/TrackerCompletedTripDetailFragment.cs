@@ -96,10 +96,10 @@ namespace EmergencyApp
 			base.OnResume();
 			if (localCnsConnectionChangeReceiver == null)
 			{
-				localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+				localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
 			}
 
-			afterLocationChanged();
+			updateConnectionIcon();
 			LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
 		}
 
@@ -116,7 +116,7 @@ namespace EmergencyApp
 			base.OnPause();
 		}
 
-		private void afterLocationChanged()
+		private void updateConnectionIcon()
 		{
 			if (imgConnectNext != null)
 			{

@@ -97,12 +97,12 @@ namespace EmergencyApp
             {
                 // The receiver is created once and reused, so registering again on each resume
                 // uses the same object that OnPause unregisters.
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             }
 
             // Runs once right away because a connection change broadcast before resume would have
             // been missed while unregistered.
-            afterLocationChanged();
+            updateConnectionIcon();
             Android.Support.V4.Content.LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new Android.Content.IntentFilter("com.renrenia.location.connectnext.connectionchange.broadcast"));
         }
 
@@ -121,7 +121,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        private void afterLocationChanged()
+        private void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

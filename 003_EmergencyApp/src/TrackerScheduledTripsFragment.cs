@@ -77,12 +77,12 @@ namespace EmergencyApp
 
             if (localCnsConnectionChangeReceiver == null)
             {
-                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(afterLocationChanged);
+                localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(updateConnectionIcon);
             }
 
             // Brings the connection icon up to date before listening, so a change made while
             // paused is still shown.
-            afterLocationChanged();
+            updateConnectionIcon();
 
             // The receiver is created once and kept; it is registered here on every resume and
             // unregistered in OnPause, so it is registered only while the fragment is resumed.
@@ -104,7 +104,7 @@ namespace EmergencyApp
             base.OnPause();
         }
 
-        private void afterLocationChanged()
+        private void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {

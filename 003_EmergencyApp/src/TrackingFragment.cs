@@ -153,12 +153,12 @@ namespace EmergencyApp
             {
                 localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(() =>
                 {
-                    afterLocationChanged();
+                    updateConnectionIcon();
                 }
                 );
             }
             // Refresh the icon now, since changes during the pause were not received.
-            afterLocationChanged ();
+            updateConnectionIcon ();
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter(Constants.LOCAL_BROADCAST_CNS_CONNECTION_CHANGE));
 
             // The tracking service reports each update sent and the end of the trip.
@@ -223,10 +223,9 @@ namespace EmergencyApp
         }
 
         /// <summary>
-        /// Despite its name, this only mirrors the stored vehicle-connection flag onto the icon's
-        /// selected state.
+        /// Mirrors the stored vehicle-connection flag onto the icon's selected state.
         /// </summary>
-        void afterLocationChanged ()
+        void updateConnectionIcon ()
         {
             if (imgConnectNext != null)
             {

@@ -84,12 +84,12 @@ namespace EmergencyApp.Fragments
             {
                 localCnsConnectionChangeReceiver = new LocalCnsConnectionChangeBroadcastReceiver(() =>
                 {
-                    afterLocationChanged();
+                    updateConnectionIcon();
                 }
                 );
             }
             // Sync the icon now, since broadcasts sent while paused were not received.
-            afterLocationChanged();
+            updateConnectionIcon();
             LocalBroadcastManager.GetInstance(Activity).RegisterReceiver(localCnsConnectionChangeReceiver, new IntentFilter(Constants.LOCAL_BROADCAST_CNS_CONNECTION_CHANGE));
         }
 
@@ -104,7 +104,7 @@ namespace EmergencyApp.Fragments
             base.OnPause();
         }
 
-        void afterLocationChanged()
+        void updateConnectionIcon()
         {
             if (imgConnectNext != null)
             {
