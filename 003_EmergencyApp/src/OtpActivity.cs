@@ -232,14 +232,14 @@ namespace EmergencyApp
             UIUtils.HideKeyboard(this);
             // Starts the countdown. The label shows 15 down to 1 over about 15 seconds, then the
             // button switches to the resend text.
-            IncrementCounterAndDisplay();
+            DecrementCounterAndDisplay();
         }
 
         /// <summary>
         /// One countdown tick: disables the button and number field while counting, then restores
         /// both at zero.
         /// </summary>
-        private void IncrementCounterAndDisplay()
+        private void DecrementCounterAndDisplay()
         {
             string actualButtonText;
             if (counter == 0)
@@ -262,7 +262,7 @@ namespace EmergencyApp
                 btnSendOtp.Clickable = false;
                 edtMobile.Enabled = false;
                 setBackgroundAndKeepPadding(btnSendOtp, Resource.Mipmap.ic_button_disable);
-                handler.PostDelayed(IncrementCounterAndDisplay, 1000);
+                handler.PostDelayed(DecrementCounterAndDisplay, 1000);
             }
         }
 
