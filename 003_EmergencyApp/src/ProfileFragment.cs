@@ -50,7 +50,7 @@ namespace EmergencyApp
         ChangeNumberAdapter changeNumberAdapter;
         bool isOnAddcontactclicked;
         List<TrackerContactInfo> userNumberList;
-        Dialog addNumberConfirmDialog;
+        Dialog removeNumberConfirmDialog;
         AlertDialog changeNumberDialog;
         /// <summary>
         /// These codes are passed to AppPermission together with request code 126. The result for
@@ -238,9 +238,9 @@ namespace EmergencyApp
                 {
                     if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                     {
-                        bool isPermissionGranted = AppPermission.RequestPermissionList(Activity, permissionList,
+                        bool permissionRequested = AppPermission.RequestPermissionList(Activity, permissionList,
                      126);
-                        if (!isPermissionGranted)
+                        if (!permissionRequested)
                         {
                             FireCameraIntent();
                         }
@@ -258,9 +258,9 @@ namespace EmergencyApp
                 {
                     if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                     {
-                        bool isPermissionGranted = AppPermission.RequestPermissionList(Activity, permissionList,
+                        bool permissionRequested = AppPermission.RequestPermissionList(Activity, permissionList,
                      126);
-                        if (!isPermissionGranted)
+                        if (!permissionRequested)
                         {
                             FireGalleryIntent();
                         }
@@ -661,19 +661,19 @@ void ChangeNumberAdapter.ICallbackInterface.OnDeleteContact(int pos)
         return;
     }
 
-    addNumberConfirmDialog = Alert.Show(Activity, GetString(Resource.String.remove_number_text), GetString(Resource.String.confirm_text),
+    removeNumberConfirmDialog = Alert.Show(Activity, GetString(Resource.String.remove_number_text), GetString(Resource.String.confirm_text),
             () =>
             {
-                if (addNumberConfirmDialog != null && addNumberConfirmDialog.IsShowing)
-                    addNumberConfirmDialog.Dismiss();
+                if (removeNumberConfirmDialog != null && removeNumberConfirmDialog.IsShowing)
+                    removeNumberConfirmDialog.Dismiss();
                 // pos is an index into the adapter list. Real numbers come first, in the same
                 // order as contactNos, so pos is also the right index into the JArray.
                 RemoveNumberFromProfile(pos);
             }, GetString(Resource.String.cancel),
             () =>
             {
-                if (addNumberConfirmDialog != null && addNumberConfirmDialog.IsShowing)
-                    addNumberConfirmDialog.Dismiss();
+                if (removeNumberConfirmDialog != null && removeNumberConfirmDialog.IsShowing)
+                    removeNumberConfirmDialog.Dismiss();
             });
 }
 
