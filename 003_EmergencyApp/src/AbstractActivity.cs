@@ -116,9 +116,9 @@ namespace EmergencyApp
             UIUtils.GoToActivity(current, otherActivityClass, extras);
         }
 
-        public static void GoToActivityForResult(Android.App.Activity current, Type otherActivityClass, Android.OS.Bundle extras, int resultCode)
+        public static void GoToActivityForResult(Android.App.Activity current, Type otherActivityClass, Android.OS.Bundle extras, int requestCode)
         {
-            UIUtils.GoToActivityForResult(current, otherActivityClass, extras, resultCode);
+            UIUtils.GoToActivityForResult(current, otherActivityClass, extras, requestCode);
         }
 
         public static void GoToActivityClearAll(Android.App.Activity current, Type otherActivityClass, Android.OS.Bundle extras)

@@ -37,12 +37,11 @@ namespace EmergencyApp
         }
 
         /// <summary>
-        /// The resultCode is handed on as given; it becomes the request code that identifies the
-        /// reply.
+        /// The request code is handed on as given; it identifies the reply.
         /// </summary>
-        public static void GoToActivityForResult(Activity current, System.Type otherActivityClass, Bundle extras, int resultCode)
+        public static void GoToActivityForResult(Activity current, System.Type otherActivityClass, Bundle extras, int requestCode)
         {
-            UIUtils.GoToActivityForResult(current, otherActivityClass, extras, resultCode);
+            UIUtils.GoToActivityForResult(current, otherActivityClass, extras, requestCode);
         }
 
         /// <summary>

@@ -37,14 +37,14 @@ namespace EmergencyApp
             }
         }
 
-        public static void GoToActivityForResult(Activity current, Type otherActivityClass, Bundle extras, int resultCode)
+        public static void GoToActivityForResult(Activity current, Type otherActivityClass, Bundle extras, int requestCode)
         {
             if (current != null)
             {
                 Intent otherActivity = new Intent(current, otherActivityClass);
                 if (extras != null)
                     otherActivity.PutExtras(extras);
-                current.StartActivityForResult(otherActivity, resultCode);
+                current.StartActivityForResult(otherActivity, requestCode);
             }
         }
 
