@@ -452,9 +452,9 @@ namespace EmergencyApp
 			// string, which must match the one it checks.
 			if (ConnectivityService.IsConnected) {
 				if (SharedPrefsUtils.GetActiveTripInstance (Activity) != null) {
-                    Intent intentststart = new Intent(Activity.ApplicationContext, typeof(TripTrackingService));
-                    intentststart.SetAction ("com.renrenia.emergencyapp.tracking.stopforeground");
-					Activity.StartService (intentststart);
+                    Intent stopIntent = new Intent(Activity.ApplicationContext, typeof(TripTrackingService));
+                    stopIntent.SetAction ("com.renrenia.emergencyapp.tracking.stopforeground");
+					Activity.StartService (stopIntent);
 					
 				} else {
 					landingActivityNew.HideProgressDialog ();
