@@ -80,10 +80,10 @@ namespace EmergencyApp.LocationTracking
             {
                 return;
             }
-            DateTime dont = DateTime.ParseExact(trip.TripDate, "dd-MM-yyyy", null);
-            dont = dont.AddMinutes(trip.StartTime);
+            DateTime tripStart = DateTime.ParseExact(trip.TripDate, "dd-MM-yyyy", null);
+            tripStart = tripStart.AddMinutes(trip.StartTime);
 
-            if (DateTime.Now > dont)
+            if (DateTime.Now > tripStart)
             {
                 if (trip.StartLocation != null)
                 {
@@ -103,11 +103,11 @@ namespace EmergencyApp.LocationTracking
                 }
                 else if (trip.EndTime > 0)
                 {
-                    DateTime dontEnd = dont.AddMinutes(trip.EndTime);
+                    DateTime tripEnd = tripStart.AddMinutes(trip.EndTime);
 
                     Intent intentToStop = new Intent(context, typeof(ScheduledTripStopBroadcastReceiver));
                     intentToStop.PutExtra("tripSheduleId", trip.Id);
-                    long epocMillisecondsEnd = DateTimeUtils.LocalTime(dontEnd);
+                    long epocMillisecondsEnd = DateTimeUtils.LocalTime(tripEnd);
                     SetAlarmManager(context, epocMillisecondsEnd, (int)epocMillisecondsEnd, intentToStop);
                 }
             }
@@ -148,9 +148,9 @@ namespace EmergencyApp.LocationTracking
             {
                 TripScheduleModel trip = trips[0];
 
-                DateTime dontEnd = TripScheduleBroadcastReceiver.TripEnd(trip);
+                DateTime tripEnd = TripScheduleBroadcastReceiver.TripEnd(trip);
 
-                if (DateTime.Now > dontEnd)
+                if (DateTime.Now > tripEnd)
                 {
                     Intent serviceIntent = new Intent(context, typeof(TripTrackingService));
                     serviceIntent.SetAction("com.renrenia.emergencyapp.tracking.stopforeground_auto");

@@ -24,7 +24,7 @@ namespace EmergencyApp.LocationTracking
             this.UpdateLocation = updateLocation;
         }
 
-        public Location GetAddress()
+        public Location GetStoppedLocation()
         {
             if (stoppedLocation != null)
             {
