@@ -58,7 +58,7 @@ namespace EmergencyApp
         /// <summary>
         /// RMC fields used: 1 time, 3-6 position, 7 speed, 9 date; any failure returns null.
         /// </summary>
-        private static Location ParseLocationFromSGPRMCtring(String rawGpsData)
+        private static Location ParseLocationFromGPRMCString(String rawGpsData)
         {
             Location location = new Location("gps");
             try
@@ -88,7 +88,7 @@ namespace EmergencyApp
         /// GGA carries no date or speed, so only position is set, with a fixed accuracy of 5
         /// metres.
         /// </summary>
-        private static Location ParseLocationFromSGPGGAtring(String rawGpsData)
+        private static Location ParseLocationFromGPGGAString(String rawGpsData)
         {
             string[] parts = rawGpsData.Split(',');
             Location location = new Location("gps");
@@ -114,11 +114,11 @@ namespace EmergencyApp
             // $GPGGA
             if (rawGpsData.StartsWith("\"$GPGGA") || rawGpsData.StartsWith("$GPGGA"))
             {
-                return ParseLocationFromSGPGGAtring(rawGpsData);
+                return ParseLocationFromGPGGAString(rawGpsData);
             }
             else if (rawGpsData.StartsWith("$GPRMC", StringComparison.InvariantCultureIgnoreCase))
             {
-                return ParseLocationFromSGPRMCtring(rawGpsData);
+                return ParseLocationFromGPRMCString(rawGpsData);
             }
 
             return null;
