@@ -229,9 +229,9 @@ namespace EmergencyApp
         /// <summary>
         /// Uploads a trip's CSV and returns its URL, or null after reporting the error text.
         /// </summary>
-        public async Task<string> UploadTripCsvFileApi(string userId, byte[] filePath, string tripInstanceId, Action<string> afterError)
+        public async Task<string> UploadTripCsvFileApi(string userId, byte[] fileContent, string tripInstanceId, Action<string> afterError)
         {
-            var response = await Send(HttpMethod.Post, string.Format(ApiConstants.UploadFileUrl, userId), FileContent(filePath, tripInstanceId + ".csv", "text/csv"), CancellationToken.None, error => afterError?.Invoke(error.Message));
+            var response = await Send(HttpMethod.Post, string.Format(ApiConstants.UploadFileUrl, userId), FileContent(fileContent, tripInstanceId + ".csv", "text/csv"), CancellationToken.None, error => afterError?.Invoke(error.Message));
             return response == null ? null : (string)JObject.Parse(response)["url"];
         }
 

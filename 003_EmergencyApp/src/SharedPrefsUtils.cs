@@ -105,10 +105,10 @@ namespace EmergencyApp
             return GetSharedPrefs(mContext).GetString("iotKey", "");
         }
 
-        public static void SetIotKey(Context mContext, string userId)
+        public static void SetIotKey(Context mContext, string iotKey)
         {
             var editor = GetSharedPrefs(mContext).Edit();
-            editor.PutString("iotKey", userId);
+            editor.PutString("iotKey", iotKey);
             editor.Commit();
         }
 

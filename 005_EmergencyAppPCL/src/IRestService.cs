@@ -25,10 +25,9 @@ namespace EmergencyApp.PCL
         Task<bool> LogoutApi(string userId, CancellationToken ct, Action<string> successAction, Action<ErrorModel> errorAction);
         Task<bool> CreateScheduleTripApi(string userId, TripScheduleModel tripSheduleModel, Action<ErrorModel> afterError);
         /// <summary>
-        /// The byte array carries the file contents despite the parameter name; errors arrive as a
-        /// plain string.
+        /// The byte array carries the file contents; errors arrive as a plain string.
         /// </summary>
-        Task<string> UploadTripCsvFileApi(string userId, byte[] filePath, string tripInstanceId, Action<string> afterError);
+        Task<string> UploadTripCsvFileApi(string userId, byte[] fileContent, string tripInstanceId, Action<string> afterError);
         Task<bool> UpdateTripInstanceApi(string userId, TripInstanceModel tripInstanceModel, Action<ErrorModel> afterError);
         /// <summary>
         /// Removes one contact number from the user's emergency contacts.
