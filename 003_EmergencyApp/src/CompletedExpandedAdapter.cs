@@ -38,7 +38,7 @@ namespace EmergencyApp
 
 		public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 		{
-            ScheduledExpanded_TripHolder vHolder = holder as ScheduledExpanded_TripHolder;
+            CompletedTripHolder vHolder = holder as CompletedTripHolder;
             vHolder.btnViewDetails.Tag = position;
             if (trips[position].StartLocation != null && trips[position].EndLocation != null)
             {
@@ -69,7 +69,7 @@ namespace EmergencyApp
 
 		public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 		{
-            ScheduledExpanded_TripHolder vh = new ScheduledExpanded_TripHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.list_completed_trip, parent, false), OnItemClick);
+            CompletedTripHolder vh = new CompletedTripHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.list_completed_trip, parent, false), OnItemClick);
             vh.btnViewDetails.Click += (sender, e) =>
             {
                 int pos = (int)((sender as Button).Tag);
@@ -83,13 +83,13 @@ namespace EmergencyApp
             mCallback?.OnViewDetails(position);
         }
 
-        class ScheduledExpanded_TripHolder : RecyclerView.ViewHolder
+        class CompletedTripHolder : RecyclerView.ViewHolder
         {
             public TextView txtDate, txtTime;
             public Button btnViewDetails;
             public SourceDestinationAddressView addressView;
 
-            public ScheduledExpanded_TripHolder(View itemView, Action<int> listener) : base(itemView)
+            public CompletedTripHolder(View itemView, Action<int> listener) : base(itemView)
             {
                 txtDate = (TextView)itemView.FindViewById(Resource.Id.txtDate);
                 txtTime = (TextView)itemView.FindViewById(Resource.Id.txtTime);

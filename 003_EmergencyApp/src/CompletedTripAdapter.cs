@@ -38,15 +38,15 @@ namespace EmergencyApp
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            ScheduledTripViewHolder scheduledTripViewHolder = holder as ScheduledTripViewHolder;
-            scheduledTripViewHolder.txtName.Text = trips[position].Name;
+            CompletedTripViewHolder completedTripViewHolder = holder as CompletedTripViewHolder;
+            completedTripViewHolder.txtName.Text = trips[position].Name;
             // The count is padded to two digits, so 3 shows as "03 Trips" and 12 as "12 Trips".
-            scheduledTripViewHolder.tvTripCount.Text = trips[position].TripsCount.ToString().PadLeft(2, '0') + " Trips";
+            completedTripViewHolder.tvTripCount.Text = trips[position].TripsCount.ToString().PadLeft(2, '0') + " Trips";
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
-            return new ScheduledTripViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.CompletedTripListItem, parent, false), OnItemClick);
+            return new CompletedTripViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.CompletedTripListItem, parent, false), OnItemClick);
         }
 
         private void OnItemClick(int position)
@@ -54,11 +54,11 @@ namespace EmergencyApp
             ItemClick?.Invoke(this, position);
         }
 
-        private class ScheduledTripViewHolder : RecyclerView.ViewHolder
+        private class CompletedTripViewHolder : RecyclerView.ViewHolder
         {
             public TextView txtName, tvTripCount;
 
-            public ScheduledTripViewHolder(View itemView, Action<int> listener) : base(itemView)
+            public CompletedTripViewHolder(View itemView, Action<int> listener) : base(itemView)
             {
                 txtName = (TextView)itemView.FindViewById(Resource.Id.txtName);
                 tvTripCount = (TextView)itemView.FindViewById(Resource.Id.tvTripCount);
