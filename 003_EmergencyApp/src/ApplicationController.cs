@@ -129,10 +129,9 @@ namespace EmergencyApp
 
         private void RegisterLocationBroadcastReceiver()
         {
-            LocationChangedBroadcastListener YourReceiver = new LocationChangedBroadcastListener();
             // This fires when location providers are turned on or off, for as long as the process
             // lives.
-            RegisterReceiver(YourReceiver, new IntentFilter("android.location.PROVIDERS_CHANGED"));
+            RegisterReceiver(new LocationChangedBroadcastListener(), new IntentFilter("android.location.PROVIDERS_CHANGED"));
         }
 
         //Log crash Report and Restart access service

@@ -160,14 +160,14 @@ namespace EmergencyApp
 			searchEditText.setLoadingIndicator((ProgressBar)FindViewById(Resource.Id.pb_location_loading));
 			searchEditText.OnItemClickListener = new ItemOnClickListener
 			{
-				onItemClick = (book) =>
+				onItemClick = (suggestion) =>
 				{
-					searchEditText.Text = book.Addr;
+					searchEditText.Text = suggestion.Addr;
 					HideKeyboard();
 
 					try
 					{
-						string placeId = book.PlaceId;
+						string placeId = suggestion.PlaceId;
 						PlaceDetailsManager placeDetailsManager = new PlaceDetailsManager();
 						placeDetailsManager.GetPlaceDetails(placeId, new PlaceDetailsListenerImpl
 						{
