@@ -203,10 +203,6 @@ namespace EmergencyApp
                 // Matches are collected off the UI thread into a new list, and filterList is only
                 // replaced on the UI thread, so binding never reads a list being refilled.
                 var result = new List<CustomContact>();
-                ((Android.App.Activity)this.context).RunOnUiThread(() =>
-                {
-                    this.NotifyDataSetChanged();
-                });
                 if (string.IsNullOrEmpty(text))
                 {
                     result.AddRange(this.contacts);
