@@ -147,8 +147,8 @@ namespace EmergencyApp
 
         private void SignOut()
         {
-            // An active trip must be stopped first; the user is warned and the trip is stopped
-            // instead of logging out directly.
+            // An active trip must be stopped first; the user is warned, and the trip is stopped
+            // before logging out.
             if (SharedPrefsUtils.GetActiveTripInstance(Activity) != null)
             {
                 Alert.Show((AbstractActivity)Activity, GetString(Resource.String.active_trip_logout_confirmation), GetString(Resource.String.ok), () =>
@@ -169,8 +169,9 @@ namespace EmergencyApp
         {
             if (ConnectivityService.IsConnected)
             {
-                // Sends the stop action to the tracking service; the logout itself is not called
-                // here, only the trip is stopped.
+                // Sends the stop action to the tracking service; the logout follows once the trip
+                // has stopped.
+                AfterTripStopped(LogoutApiCall);
                 Intent serviceIntent = new Intent(((AbstractActivity)Activity), typeof(TripTrackingService));
                 serviceIntent.SetAction("com.renrenia.emergencyapp.tracking.stopforeground");
                 ((AbstractActivity)Activity).StartService(serviceIntent);
@@ -179,6 +180,24 @@ namespace EmergencyApp
             {
                 Alert.Show((LandingActivityNew)Activity, GetString(Resource.String.no_internet));
             }
+        }
+
+        /// <summary>
+        /// Runs the action once, when the tracking service reports the trip stopped, so the trip is
+        /// ended on the server while the user is still signed in.
+        /// </summary>
+        private void AfterTripStopped(System.Action action)
+        {
+            CallReceiver tripStoppedReceiver = null;
+            tripStoppedReceiver = new CallReceiver
+            {
+                onReceive = intent =>
+                {
+                    LocalBroadcastManager.GetInstance(context).UnregisterReceiver(tripStoppedReceiver);
+                    action();
+                }
+            };
+            LocalBroadcastManager.GetInstance(context).RegisterReceiver(tripStoppedReceiver, new IntentFilter(TripTrackingService.TripStoppedBroadcast));
         }
 
         /// <summary>
@@ -252,6 +271,7 @@ namespace EmergencyApp
         {
             if (ConnectivityService.IsConnected)
             {
+                AfterTripStopped(DeleteAccountApiCall);
                 Intent serviceIntent = new Intent(((AbstractActivity)Activity), typeof(TripTrackingService));
                 serviceIntent.SetAction("com.renrenia.emergencyapp.tracking.stopforeground");
                 ((AbstractActivity)Activity).StartService(serviceIntent);

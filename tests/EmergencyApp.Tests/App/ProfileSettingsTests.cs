@@ -215,16 +215,22 @@ namespace EmergencyApp.Tests
             Assert.Empty(Phone.Notifications);
         }
 
-        [Fact]
-        public void LogOutDuringATripAsksToStopTheTripFirst()
+        [Theory]
+        [InlineData("rlLogout", Resource.String.active_trip_logout_confirmation)]
+        [InlineData("rlDeleteAccount", Resource.String.active_trip_delete_confirmation)]
+        public void LogOutOrDeleteDuringATripEndsTheTripThenSignsOut(string row, int confirmation)
         {
             using var s = new DeviceSession();
             s.OnboardWithContacts();
-            SharedPrefsUtils.SetActiveTripInstance(Application.Context, "{\"id\":\"trip1\"}");
+            var trip = TripRunTests.StartTripNow(s);
             s.Do("tap btnMore");
-            s.Do("tap rlLogout");
-            Assert.Contains(Application.Context.GetString(Resource.String.active_trip_logout_confirmation), s.Screen);
-            Assert.Single(s.Backend.Store.Sessions);
+            s.Do("tap " + row);
+            Assert.Contains(Application.Context.GetString(confirmation), s.Screen);
+            s.Do("tap OK");
+            s.WaitFor("[btnSignIn] (Sign in with Google)");
+            Assert.True(trip.EndTimestamp > 0);
+            Assert.Empty(s.Backend.Store.Sessions);
+            Assert.Null(NotificationTests.Prefs.GetString("userId", null));
         }
 
         [Fact]
