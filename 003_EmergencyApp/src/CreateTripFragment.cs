@@ -427,11 +427,11 @@ namespace EmergencyApp
             {
                 if (e != null)
                 {
-                    etDate.Text = e.Date.ToString("MMM dd, yyyy");
+                    etDate.Text = e.Date.ToString("MMM dd, yyyy", CultureInfo.InvariantCulture);
                     // The model stores the date as "dd-MM-yyyy", and that is the format
                     // PrepopulateUIForEdit parses. The date field shows a different, display-only
                     // format.
-                    tripScheduleModel.TripDate = e.Date.ToString("dd-MM-yyyy");
+                    tripScheduleModel.TripDate = e.Date.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
                     // A new date clears the start time and resets the duration, because an earlier
                     // start time may now be in the past. It also means the end-time preview would
                     // otherwise rest on stale values.
@@ -509,7 +509,7 @@ namespace EmergencyApp
                             {
                                 if (startTime.TimeOfDay > DateTime.Now.TimeOfDay)
                                 {
-                                    etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.CurrentCulture);
+                                    etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
                                     // StartTime is minutes since midnight. Example: 14:15 gives
                                     // 855. Midnight gives 0, which the validators treat as "not
                                     // set".
@@ -522,7 +522,7 @@ namespace EmergencyApp
                             }
                             else
                             {
-                                etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.CurrentCulture);
+                                etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
                                 tripScheduleModel.StartTime = e.HourOfDay * 60 + e.Minute;
                             }
                         }
@@ -530,7 +530,7 @@ namespace EmergencyApp
                         {
                             //HH:mm
                             DateTime startTime = DateTime.ParseExact(selectedTime, "HH:mm", CultureInfo.InvariantCulture);
-                            etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.CurrentCulture);
+                            etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
                             tripScheduleModel.StartTime = e.HourOfDay * 60 + e.Minute;
                         }
                     }
@@ -538,7 +538,7 @@ namespace EmergencyApp
                     {
                         //'HH:mm'
                         DateTime endTime = DateTime.ParseExact(selectedTime, "HH:mm", CultureInfo.InvariantCulture);
-                        etEndTime.Text = endTime.ToString("hh:mm tt", CultureInfo.CurrentCulture);
+                        etEndTime.Text = endTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
                         // For weekday trips, EndTime is the clock time in minutes since midnight,
                         // unlike the duration stored for one-time trips.
                         tripScheduleModel.EndTime = e.HourOfDay * 60 + e.Minute;
@@ -562,9 +562,7 @@ namespace EmergencyApp
                 string totalDurationHours = etDurationHrs.Text;
                 string totalDurationMinutes = etDurationMins.Text;
                 // The parse pattern must match the formats written to etDate ("MMM dd, yyyy") and
-                // to etStartTime ("hh:mm tt"). The parse uses the invariant culture but the time
-                // text is written with the current culture, so a locale whose AM/PM markers differ
-                // would make this parse throw.
+                // to etStartTime ("hh:mm tt"), both written with the invariant culture.
                 DateTime dateDate = DateTime.ParseExact(startTime, "MMM dd, yyyy hh:mm tt", CultureInfo.InvariantCulture);
                 DateTime endTimeFinal = dateDate.AddHours(Java.Lang.Double.ParseDouble(totalDurationHours));
                 endTimeFinal = endTimeFinal.AddMinutes(Java.Lang.Double.ParseDouble(totalDurationMinutes));
@@ -738,7 +736,7 @@ namespace EmergencyApp
             {
                 DateTime currDate = DateTime.Now;
                 currDate = currDate.Date;
-                return currDate.ToString("dd-MM-yyyy");
+                return currDate.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
             }
             else
             {
@@ -752,7 +750,7 @@ namespace EmergencyApp
                         DateTime currDate = DateTime.Now;
                         currDate = currDate.Date;
                         currDate = currDate.AddDays(i);
-                        return currDate.ToString("dd-MM-yyyy");
+                        return currDate.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
                     }
                     else
                     {
@@ -779,7 +777,7 @@ namespace EmergencyApp
                     DateTime currDate = DateTime.Now;
                     currDate = currDate.Date;
                     currDate = currDate.AddDays(compareValue);
-                    return currDate.ToString("dd-MM-yyyy");
+                    return currDate.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture);
                 }
             }
             return "";
@@ -818,7 +816,7 @@ namespace EmergencyApp
                 // rebuilds clock text from those offsets.
                 DateTime parsedDate = DateTime.ParseExact(tripScheduleModel.TripDate, "dd-MM-yyyy", CultureInfo.InvariantCulture);
                 DateTime startTime = parsedDate.AddMinutes(tripScheduleModel.StartTime);
-                etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.CurrentCulture);
+                etStartTime.Text = startTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
                 if (tripScheduleModel.TripDays != null && tripScheduleModel.TripDays.Length != 0)
                 {
                     cbDays.PerformClick();
@@ -829,13 +827,13 @@ namespace EmergencyApp
                         cbRepeat.PerformClick();
                     }
                     DateTime endTime = parsedDate.AddMinutes(tripScheduleModel.EndTime);
-                    etEndTime.Text = endTime.ToString("hh:mm tt", CultureInfo.CurrentCulture);
+                    etEndTime.Text = endTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     cbDate.PerformClick();
                     DateTime parsedTripDate = DateTime.ParseExact(tripScheduleModel.TripDate, "dd-MM-yyyy", CultureInfo.InvariantCulture);
-                    etDate.Text = parsedTripDate.ToString("MMM dd, yyyy");
+                    etDate.Text = parsedTripDate.ToString("MMM dd, yyyy", CultureInfo.InvariantCulture);
                     // Splits the stored duration back into hours and minutes. Example: 150 gives 2
                     // and 30.
                     int totalHours = (tripScheduleModel.EndTime) / 60;

@@ -586,7 +586,7 @@ namespace EmergencyApp
 				Repeat = false,
 				RemindMe = 15,
 				Trackers = trackers,
-				TripDate = DateTime.Now.ToString("dd-MM-yyyy"),
+				TripDate = DateTime.Now.ToString("dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedAt = DateTimeUtils.UnixTimeNow(),
 				UpdatedAt = DateTimeUtils.UnixTimeNow(),
 			};

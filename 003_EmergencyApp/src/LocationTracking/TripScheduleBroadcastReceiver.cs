@@ -80,7 +80,7 @@ namespace EmergencyApp.LocationTracking
             {
                 return;
             }
-            DateTime tripStart = DateTime.ParseExact(trip.TripDate, "dd-MM-yyyy", null);
+            DateTime tripStart = DateTime.ParseExact(trip.TripDate, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
             tripStart = tripStart.AddMinutes(trip.StartTime);
 
             if (DateTime.Now > tripStart)

@@ -216,7 +216,7 @@ namespace EmergencyApp.Widget
                 Repeat = false,
                 RemindMe = 15,
                 Trackers = tripTrackerIds,
-                TripDate = DateTime.Now.ToString("dd-MM-yyyy"),
+                TripDate = DateTime.Now.ToString("dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture),
                 CreatedAt = DateTimeUtils.UnixTimeNow(),
                 UpdatedAt = DateTimeUtils.UnixTimeNow()
             };

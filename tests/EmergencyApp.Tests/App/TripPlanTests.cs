@@ -51,15 +51,20 @@ namespace EmergencyApp.Tests
 
         static Backend.Schedule OnlySchedule(DeviceSession s) => s.Backend.Store.Schedules.Values.Single();
 
-        [Fact]
-        public void AOneTimeTripIsStoredWithItsTrackersAndAReminderAlarm()
+        /// <summary>Also on a phone set to Thai: other month names and AM/PM markers, and the Buddhist calendar.</summary>
+        [Theory]
+        [InlineData("")]
+        [InlineData("th-TH")]
+        public void AOneTimeTripIsStoredWithItsTrackersAndAReminderAlarm(string locale)
         {
             using var s = new DeviceSession();
             s.OnboardWithContacts();
+            var phoneCulture = new CultureInfo(locale);
+            Phone.Send(() => CultureInfo.CurrentCulture = phoneCulture);
             var start = Ahead(40);
 
             PlanOneTimeTrip(s, start);
-            Assert.Contains("[txtEndTime] \"Trip ends: " + start.AddMinutes(90).ToString("MMM dd, yyyy, hh:mm tt", En) + "\"", s.Screen);
+            Assert.Contains("[txtEndTime] \"Trip ends: " + start.AddMinutes(90).ToString("MMM dd, yyyy, hh:mm tt", phoneCulture) + "\"", s.Screen);
             s.Do("tap btnNext");
             var trackers = s.WaitFor("(Create Trip)");
             Assert.Contains("\"Meera\"", trackers);
