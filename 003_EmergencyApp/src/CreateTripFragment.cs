@@ -871,9 +871,9 @@ namespace EmergencyApp
                 float lat = (float)data.GetDoubleExtra("Lattitude", -1);
                 float lng = (float)data.GetDoubleExtra("Longitude", -1);
                 float[] f = new float[] { lat, lng };
-                // -1 is the default used when the result carries no coordinates. Any negative
-                // latitude or longitude is rejected as well, and the field is then left unchanged.
-                if (lat < 0 || lng < 0)
+                // A result that carries no coordinates leaves the field unchanged. Southern and
+                // western places have negative coordinates and are kept.
+                if (!data.HasExtra("Lattitude") || !data.HasExtra("Longitude"))
                 {
                     return;
                 }
@@ -886,7 +886,7 @@ namespace EmergencyApp
                 float lat = (float)data.GetDoubleExtra("Lattitude", -1);
                 float lng = (float)data.GetDoubleExtra("Longitude", -1);
                 float[] f = new float[] { lat, lng };
-                if (lat < 0 || lng < 0)
+                if (!data.HasExtra("Lattitude") || !data.HasExtra("Longitude"))
                 {
                     return;
                 }
