@@ -77,7 +77,6 @@ namespace EmergencyApp
             List<ScheduledMergedTrip> tempItems = DAO.GetItems<ScheduledMergedTrip>();
             if (tempItems != null && tempItems.Any())
             {
-                scheduledTrips.Clear();
                 if (!isOnline)
                 {
                     foreach (var trip in tempItems)
@@ -87,11 +86,11 @@ namespace EmergencyApp
                         trip.TripsCount = -1;
                     }
                 }
-                // The list is cleared even when the fragment is hidden, but refilled only when
-                // visible. A hidden refresh leaves the adapter empty until the next visible
-                // update.
+                // The list is replaced only when visible; a hidden refresh leaves the adapter's
+                // list as it was.
                 if (this.IsVisible)
                 {
+                    scheduledTrips.Clear();
                     scheduledTrips.AddRange(tempItems);
                     scheduledTripAdapter.NotifyDataSetChanged();
                     lstScheduledTrip.Visibility = ViewStates.Visible;
