@@ -184,12 +184,13 @@ namespace EmergencyApp
                 await RestService.Instance.ToggleTripNotificationApi(SharedPrefsUtils.GetUserId(Activity), selectedTrip, isChecked, (string success) =>
                 {
                     // After a successful toggle, reloads from the server so the switch shows the
-                    // stored state. Errors are ignored, so after a failure the switch can differ
-                    // from the server's value.
+                    // stored state. After a failure the error is shown and the switch is redrawn
+                    // from the stored trips.
                     GetTrips(false);
                 }, (ErrorModel errorModel) =>
                 {
-
+                    Alert.Show(Activity, errorModel.Message);
+                    OfflineUpdateUI();
                 });
             }
             else

@@ -141,6 +141,14 @@ namespace EmergencyApp.Tests
             s.Do("tap chk_notification");
             s.WaitUntil(() => store.Schedules[sooner].Trackers.Single().NotificationEnabled, "the notification turned on");
             Assert.DoesNotContain("[chk_notification] [ ] ", s.Screen);
+
+            // While the server has lost the trip, it refuses the toggle: the error shows and the switch stays as stored.
+            store.Schedules.Remove(sooner, out var soonerTrip);
+            s.Do("tap chk_notification");
+            s.WaitFor("[txt_dialog_message] \"Trip not found\"");
+            s.Do("tap OK");
+            Assert.DoesNotContain("[chk_notification] [ ] ", s.Screen);
+            store.Schedules[sooner] = soonerTrip;
             s.Do("back");
             Assert.Contains("[tvCount] \"02 Trips\"", s.WaitFor("[lstScheduledTrip]"));
         }
