@@ -824,7 +824,7 @@ namespace EmergencyApp
                         weekDayView.MarkDaysAsSelected(tripScheduleModel.TripDays);
                     if (tripScheduleModel.Repeat)
                     {
-                        cbRepeat.PerformClick();
+                        cbRepeat.Checked = true;
                     }
                     DateTime endTime = parsedDate.AddMinutes(tripScheduleModel.EndTime);
                     etEndTime.Text = endTime.ToString("hh:mm tt", CultureInfo.InvariantCulture);
