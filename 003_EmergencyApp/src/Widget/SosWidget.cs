@@ -103,7 +103,11 @@ namespace EmergencyApp.Widget
                         Toast.MakeText(context, "sendOtpTimeInterval First", ToastLength.Short).Show();
                     }
                 }
-                catch { }
+                catch (System.Exception e)
+                {
+                    Utils.Logger.ErrorLog("SOS not opened: " + e.Message);
+                    Toast.MakeText(context, context.GetString(Resource.String.ST_SOME_ERR), ToastLength.Short).Show();
+                }
 
             }
             else if (StartTripAction.Equals(intent.Action))
