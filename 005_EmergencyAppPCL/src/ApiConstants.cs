@@ -19,7 +19,7 @@ namespace EmergencyApp.PCL
         /// <summary>
         /// Deep Link Domain Name
         /// </summary>
-        public const string DeepLinkFilter = "dev.tracker.example";
+        public const string DeepLinkFilter = "prod.tracker.example";
 
         /// <summary>
         /// Development URL
